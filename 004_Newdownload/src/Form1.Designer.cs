@@ -225,6 +225,7 @@ namespace New_download
             this.treeView.SelectedImageIndex = 0;
             this.treeView.Size = new System.Drawing.Size(213, 415);
             this.treeView.TabIndex = 19;
+            this.treeView.AfterLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.treeView_AfterLabelEdit);
             this.treeView.MouseDown += new System.Windows.Forms.MouseEventHandler(this.treeView_MouseDown);
             // 
             // tabControl1
@@ -341,6 +342,7 @@ namespace New_download
             this.dataGridView_run.Size = new System.Drawing.Size(460, 383);
             this.dataGridView_run.TabIndex = 0;
             this.dataGridView_run.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView_run_CellClick);
+            this.dataGridView_run.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridView_run_CellMouseDown);
             this.dataGridView_run.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dataGridView_bin_MouseDown);
             // 
             // Column4

@@ -138,11 +138,11 @@ namespace New_download
                         }
                         //get select tree node
                         TreeNode tmptreeNode = treeView.SelectedNode;
-                        // Keeps only the part after the last backslash. Builds the device path
+                        // Keeps only the file name, after the last separator. Builds the device path
                         // from the selected node up to the root, skipping the "mnt" title node.
                         // For example, a file a.bin dropped on mnt/app/cfg becomes
                         // "app/cfg/a.bin".
-                        fileName = openFileDialog.FileName.Substring(openFileDialog.FileName.LastIndexOf("\\") + 1); ;
+                        fileName = Path.GetFileName(openFileDialog.FileName); ;
                         if (tmptreeNode.Text != "mnt")//filter title node
                         {
                             fileName = tmptreeNode.Text + "/" + fileName;

@@ -18,12 +18,11 @@ namespace SU306_New
 
 				ushort[] data = new ushort[128];
 				////时间1/实时数据//////
-				t.ReadInput(serialPort, ref data, station, 30001, 54);
+				if (t.ReadInput(serialPort, ref data, station, 30001, 54) < 0) throw new TimeoutException();
 				// Current registers are scaled by 1/100, so a raw 1234 shows as 12.34.
 				textBox_Adl.Text = (Convert.ToDouble(data[0]) / 100).ToString("0.00");
-				// The chart buffers do not follow register order: qx[0..2] hold currents, qx[3..5]
-				// active powers (data[6..8]), and qx[6..8] voltages (data[3..5]). comboBox_type's
-				// index picks the buffer, so the item order must match this layout.
+				// qx[0..2] hold currents, qx[3..5] active powers (data[6..8]) and qx[6..8] reactive
+				// powers (data[9..11]), in the order of comboBox_type's items, whose index picks the buffer.
 				qx[0].Add((short)data[0]);
 				textBox_Bdl.Text = (Convert.ToDouble(data[1]) / 100).ToString("0.00");
 				qx[1].Add((short)data[1]);
@@ -35,11 +34,11 @@ namespace SU306_New
 				textBox_Cdy.Text = (Convert.ToDouble(data[5]) / 10).ToString("0.0");
 				// Power registers are signed, so the cast to short makes 0xFFF6 show as -0.10.
 				textBox_Ayg.Text = (Convert.ToDouble((short)data[6]) / 100).ToString("0.00");
-				qx[6].Add((short)data[3]);
+				qx[6].Add((short)data[9]);
 				textBox_Byg.Text = (Convert.ToDouble((short)data[7]) / 100).ToString("0.00");
-				qx[7].Add((short)data[4]);
+				qx[7].Add((short)data[10]);
 				textBox_Cyg.Text = (Convert.ToDouble((short)data[8]) / 100).ToString("0.00");
-				qx[8].Add((short)data[5]);
+				qx[8].Add((short)data[11]);
 				textBox_Awg.Text = (Convert.ToDouble((short)data[9]) / 100).ToString("0.00");
 				qx[3].Add((short)data[6]);
 				textBox_Bwg.Text = (Convert.ToDouble((short)data[10]) / 100).ToString("0.00");
@@ -323,7 +322,7 @@ namespace SU306_New
 				Task t = new Task();
 
 				ushort[] data = new ushort[128];
-				t.ReadInput(serialPort, ref data, station, 30100, 25);
+				if (t.ReadInput(serialPort, ref data, station, 30100, 25) < 0) throw new TimeoutException();
 				dn_timeout_relay.Text = Convert.ToUInt16(data[0]).ToString();
 				textBox_WAdn.Text = (Convert.ToDouble(data[1] + (data[2] << 16)) / 100).ToString("0.00");
 				textBox_WBdn.Text = (Convert.ToDouble(data[3] + (data[4] << 16)) / 100).ToString("0.00");

@@ -475,6 +475,12 @@ namespace SU306_New
 
         private ushort[] dl_data = new ushort[400];
 
+        /// <summary>
+        /// The meter's parameter block as last read (上载) or written (下载); fields the tab does
+        /// not show are written back as they were.
+        /// </summary>
+        private Task.EleCfgPara cfgPara;
+
         
         #region zigbee
         /// <summary>
@@ -873,6 +879,129 @@ namespace SU306_New
             // Reached after a successful toggle or a caught failure, and always hides the port
             // panel and shows the tabs.
             button_cancle_Click(sender, e);
+        }
+        #endregion
+
+        #region Parameters
+        /// <summary>
+        /// 上载: reads the meter's parameter block into the 参数配置 tab.
+        /// </summary>
+        private unsafe void button_up_Click(object sender, EventArgs e)
+        {
+            Task t = new Task();
+            byte[] data = new byte[sizeof(Task.EleCfgPara)];
+            int response_num;
+            int result = t.send_receive(serialPort, station, Task.CFG_SYS_PARA, Task.CFG_READ_COM, ref data, (ushort)data.Length, out response_num);
+            if (response_num <= 0 || result < sizeof(Task.EleCfgPara))
+            {
+                MessageBox.Show("上载失败");
+                return;
+            }
+            fixed (byte* p = data) cfgPara = *(Task.EleCfgPara*)p;
+            Task.EleBasePara b = cfgPara.ele_config;
+
+            ShowUsart(cfgPara.us0_config, textBox_COM1station, comboBox_COM1baud, comboBox_COM1data, comboBox_COM1parity, comboBox_COM1stop);
+            ShowUsart(cfgPara.us1_config, textBox_COM2station, comboBox_COM2baud, comboBox_COM2data, comboBox_COM2parity, comboBox_COM2stop);
+            textBox_dybb.Text = b.vol_K.ToString();
+            textBox_dlbb.Text = b.amp_K.ToString();
+            comboBox_jxmode.SelectedIndex = b.link_mode;
+            comboBox_pltc.SelectedIndex = b.per_phase;
+            voverBox.Text = b.vol_over.ToString();
+            ioverBox.Text = b.amp_over.ToString();
+            nloadBox.Text = b.amp_nload.ToString();
+            alarmBox.Text = b.alarm_mask.ToString();
+
+            checkBox_zb.Checked = b.zb_enable != 0;
+            nameBox.Text = new string((sbyte*)b.name, 0, 16, Encoding.Default).TrimEnd('\0');
+            chlBox.Text = b.zb_chanel.ToString();
+            panidBox.Text = Convert.ToString((long)*(ulong*)b.zb_panid, 16).ToUpper();
+            pwrBox.Text = b.zb_pwr.ToString();
+            grpBox.Text = b.zb_group.ToString();
+            snumBox.Text = b.zb_snum.ToString();
+            keyenBox.Checked = b.key_en != 0;
+            keyBox.Text = new string((sbyte*)b.link_key, 0, 16, Encoding.Default).TrimEnd('\0');
+            byte[] adr = new byte[8];
+            Marshal.Copy((IntPtr)b.adr64, adr, 0, 8);
+            adr64Box.Text = ByteToString(adr);
+            proto_comboBox.SelectedIndex = b.proto;
+            MessageBox.Show("上载成功");
+        }
+
+        /// <summary>
+        /// 下载: writes the tab's values to the meter.
+        /// </summary>
+        private unsafe void button_down_Click(object sender, EventArgs e)
+        {
+            Task t = new Task();
+            Task.EleCfgPara c = cfgPara;
+            byte[] data = new byte[sizeof(Task.EleCfgPara)];
+            int response_num = 0, result = -1;
+            try
+            {
+                c.us0_config = ReadUsart(c.us0_config, textBox_COM1station, comboBox_COM1baud, comboBox_COM1data, comboBox_COM1parity, comboBox_COM1stop);
+                c.us1_config = ReadUsart(c.us1_config, textBox_COM2station, comboBox_COM2baud, comboBox_COM2data, comboBox_COM2parity, comboBox_COM2stop);
+                c.ele_config.vol_K = Convert.ToUInt16(textBox_dybb.Text);
+                c.ele_config.amp_K = Convert.ToUInt16(textBox_dlbb.Text);
+                c.ele_config.link_mode = Convert.ToByte(comboBox_jxmode.SelectedIndex);
+                c.ele_config.per_phase = Convert.ToByte(comboBox_pltc.SelectedIndex);
+                c.ele_config.vol_over = Convert.ToUInt16(voverBox.Text);
+                c.ele_config.amp_over = Convert.ToUInt16(ioverBox.Text);
+                c.ele_config.amp_nload = Convert.ToUInt16(nloadBox.Text);
+                c.ele_config.alarm_mask = Convert.ToUInt16(alarmBox.Text);
+
+                c.ele_config.zb_enable = (byte)(checkBox_zb.Checked ? 1 : 0);
+                SetText(c.ele_config.name, nameBox.Text);
+                c.ele_config.zb_chanel = Convert.ToUInt16(chlBox.Text);
+                *(ulong*)c.ele_config.zb_panid = Convert.ToUInt64(panidBox.Text, 16);
+                c.ele_config.zb_pwr = Convert.ToByte(pwrBox.Text);
+                c.ele_config.zb_group = Convert.ToByte(grpBox.Text);
+                c.ele_config.zb_snum = Convert.ToByte(snumBox.Text);
+                c.ele_config.key_en = (byte)(keyenBox.Checked ? 1 : 0);
+                SetText(c.ele_config.link_key, keyBox.Text);
+                c.ele_config.proto = Convert.ToByte(proto_comboBox.SelectedIndex);
+
+                fixed (byte* p = data) *(Task.EleCfgPara*)p = c;
+                result = t.send_receive(serialPort, station, Task.CFG_SYS_PARA, Task.CFG_WRITE_COM, ref data, (ushort)data.Length, out response_num);
+            }
+            catch
+            {
+            }
+            if (response_num <= 0 || result < 0)
+            {
+                MessageBox.Show("下载失败");
+                return;
+            }
+            cfgPara = c;
+            MessageBox.Show("下载成功");
+        }
+
+        private void ShowUsart(Task.UsartConfig u, TextBox st, ComboBox baud, ComboBox data, ComboBox parity, ComboBox stop)
+        {
+            st.Text = u.station.ToString();
+            baud.Text = u.baud.ToString();
+            data.SelectedIndex = data.Items.IndexOf(u.data_bits.ToString());
+            parity.SelectedIndex = u.parity;
+            stop.SelectedIndex = stop.Items.IndexOf(u.stop_bits.ToString());
+        }
+
+        private Task.UsartConfig ReadUsart(Task.UsartConfig u, TextBox st, ComboBox baud, ComboBox data, ComboBox parity, ComboBox stop)
+        {
+            u.station = Convert.ToByte(st.Text);
+            u.baud = Convert.ToInt32(baud.Text);
+            u.data_bits = Convert.ToByte(data.Text);
+            u.parity = Convert.ToByte(parity.SelectedIndex);
+            u.stop_bits = Convert.ToByte(stop.Text);
+            return u;
+        }
+
+        /// <summary>
+        /// Puts text into a 16-byte field, cut to 16 bytes and padded with zeros.
+        /// </summary>
+        private unsafe void SetText(byte* field, string text)
+        {
+            byte[] a = Encoding.Default.GetBytes(text);
+            for (int i = 0; i < 16; i++)
+                field[i] = i < a.Length ? a[i] : (byte)0;
         }
         #endregion
         #endregion

@@ -128,6 +128,7 @@ namespace A11_RTU_Wireless
                         button_open.Text = "连接";
                         // After a disconnect, getConnect() returns null.
                         comm = null;                        
+                        this.DialogResult = DialogResult.OK;
                     }
                 }
             }

@@ -1401,7 +1401,7 @@ namespace A11_RTU_Wireless
             this.dataGridView_ao.RowTemplate.Height = 23;
             this.dataGridView_ao.Size = new System.Drawing.Size(1014, 130);
             this.dataGridView_ao.TabIndex = 3;
-            this.dataGridView_ao.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView_ao_CellContentDoubleClick);
+            this.dataGridView_ao.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView_ao_CellContentDoubleClick);
             // 
             // dataGridView_do
             // 

@@ -171,7 +171,8 @@ namespace A11_RTU_Wireless
                 }
                 else
                 {
-                    toolStripStatusLabel.Text = "未连接";
+                    // A failed info read has already shown 连接失败！; only a link the dialog closed shows 未连接.
+                    if (c.getConnect() == null) toolStripStatusLabel.Text = "未连接";
                     timer.Enabled = false;
                     toolStripMenuItem_para.Enabled = false;
                     tabControl_info.Enabled = false;
@@ -1573,7 +1574,7 @@ namespace A11_RTU_Wireless
             if (para != String.Empty)
             {
                 //运行程序
-                String fileName = Application.StartupPath + "\\plugins\\calnetix\\" + plugItem.link;
+                String fileName = Path.Combine(Application.StartupPath, "plugins", "calnetix", plugItem.link);
                 String arguments = para;
                 if (plugItem.title != String.Empty)
                 {
@@ -1605,7 +1606,7 @@ namespace A11_RTU_Wireless
             }
             else if(plugItem.com.ToUpper().Contains("NONE"))
             {
-                String fileName = Application.StartupPath + "\\plugins\\calnetix\\" + plugItem.link;
+                String fileName = Path.Combine(Application.StartupPath, "plugins", "calnetix", plugItem.link);
                 Process p = Process.Start(fileName);
                 if (p != null)
                 {

@@ -50,7 +50,7 @@ namespace A11_RTU_Wireless
                 if(rpc.BlockMode == 16)
                     rpc.BlockMode = 2;
                 comboBox_gtmode.SelectedIndex = (int)rpc.BlockMode;
-                this.dateTimePicker_starttime.Text = rpc.StartTime;
+                this.dateTimePicker_starttime.Value = DateTime.Parse(rpc.StartTime);
             }
             else
             {
@@ -112,7 +112,7 @@ namespace A11_RTU_Wireless
                 if (rpc.BlockMode == 16)
                     rpc.BlockMode = 2;
                 this.comboBox_gtmode.SelectedIndex = (int)rpc.BlockMode;
-                this.dateTimePicker_starttime.Text = rpc.StartTime;
+                this.dateTimePicker_starttime.Value = DateTime.Parse(rpc.StartTime);
             }
             else
             {

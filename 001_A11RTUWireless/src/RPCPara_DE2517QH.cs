@@ -909,8 +909,8 @@ namespace A11_RTU_Wireless
             textBox_alarmtime.Text = "0";
 
             comboBox_jctype.SelectedIndex = -1;
-            dateTimePicker_ontime.Text = "0:0:0";
-            dateTimePicker_offtime.Text = "0:0:0";
+            dateTimePicker_ontime.Value = DateTime.Parse("0:0:0");
+            dateTimePicker_offtime.Value = DateTime.Parse("0:0:0");
             comboBox_jcnum.SelectedIndex = -1;
             textBox_offtime1.Text = "0";
             textBox_ontime1.Text = "0";
@@ -975,8 +975,8 @@ namespace A11_RTU_Wireless
                 if (jcInterface.jcpara_read(com, jnum) == 1)
                 {
                     comboBox_jctype.SelectedIndex = jcInterface.JCType;
-                    dateTimePicker_ontime.Text = jcInterface.DSJC_On;
-                    dateTimePicker_offtime.Text = jcInterface.DSJC_Off;
+                    dateTimePicker_ontime.Value = DateTime.Parse(jcInterface.DSJC_On);
+                    dateTimePicker_offtime.Value = DateTime.Parse(jcInterface.DSJC_Off);
                     // The cycle count is matched by its text, "1" to "3". Any other value leaves
                     // the combo blank instead of throwing.
                     comboBox_jcnum.SelectedItem = jcInterface.DJGJC_Num.ToString();
@@ -1101,8 +1101,8 @@ namespace A11_RTU_Wireless
                 if (jcInterface.jcpara_write(com, jnum) == 1)
                 {
                     comboBox_jctype.SelectedIndex = jcInterface.JCType;
-                    dateTimePicker_ontime.Text = jcInterface.DSJC_On;
-                    dateTimePicker_offtime.Text = jcInterface.DSJC_Off;
+                    dateTimePicker_ontime.Value = DateTime.Parse(jcInterface.DSJC_On);
+                    dateTimePicker_offtime.Value = DateTime.Parse(jcInterface.DSJC_Off);
                     comboBox_jcnum.SelectedItem = jcInterface.DJGJC_Num.ToString();
                     textBox_offtime1.Text = jcInterface.DJGJC_Off1.ToString();
                     textBox_ontime1.Text = jcInterface.DJGJC_On1.ToString();

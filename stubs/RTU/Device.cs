@@ -594,6 +594,7 @@ namespace RTU
         {
             var line = DateTime.Now.ToString("HH:mm:ss.fff") + " " + channel + " " + text;
             Console.WriteLine(line);
+            Console.Out.Flush();
             log.Add(new KeyValuePair<string, string>(channel, line));
             if (log.Count > 1000) log.RemoveAt(0);
         }

@@ -161,22 +161,23 @@ namespace A11_RTU_Wireless.Tests
                 {
                     Rtu.ConnectUdp(form, "50");
                     Rtu.Select(form, "tabPage_io");
+                    // The grids' double-clicks as the designer wires them (Mono raises no CellContentDoubleClick).
                     var ai = Rtu.Get<DataGridView>(form, "dataGridView_ai");
                     Assert.Equal((ushort)43000, ai.Rows[0].Cells[2].Value);
                     Assert.Equal(65.614, (float)ai.Rows[1].Cells[2].Value, 3);
 
-                    Rtu.Dialogs(() => Rtu.Call(form, "dataGridView_do_CellDoubleClick", null, new DataGridViewCellEventArgs(1, 0)), f =>
+                    Rtu.Dialogs(() => Rtu.Call(Rtu.Get<DataGridView>(form, "dataGridView_do"), "OnCellDoubleClick", new DataGridViewCellEventArgs(1, 0)), f =>
                     {
                         Rtu.Get<ComboBox>(f, "comboBox_chl").SelectedIndex = 3;
                         Rtu.Get<TextBox>(f, "textBox_value").Text = "1";
                         Rtu.Raise(f, "button_ok_Click");
                     });
-                    Rtu.Dialogs(() => Rtu.Call(form, "dataGridView_ao_CellContentDoubleClick", null, new DataGridViewCellEventArgs(1, 0)), f =>
+                    Rtu.Dialogs(() => Rtu.Call(Rtu.Get<DataGridView>(form, "dataGridView_ao"), "OnCellDoubleClick", new DataGridViewCellEventArgs(1, 0)), f =>
                     {
                         Rtu.Get<TextBox>(f, "textBox_value").Text = "32768";
                         Rtu.Raise(f, "button_ok_Click");
                     });
-                    Rtu.Dialogs(() => Rtu.Call(form, "dataGridView_ao_CellContentDoubleClick", null, new DataGridViewCellEventArgs(2, 1)), f =>
+                    Rtu.Dialogs(() => Rtu.Call(Rtu.Get<DataGridView>(form, "dataGridView_ao"), "OnCellDoubleClick", new DataGridViewCellEventArgs(2, 1)), f =>
                     {
                         Rtu.Get<TextBox>(f, "textBox_value").Text = "25";
                         Rtu.Raise(f, "button_ok_Click");
@@ -248,28 +249,25 @@ namespace A11_RTU_Wireless.Tests
     {
         public const string Line = "/dev/ttyS98";
 
-
         /// <summary>The RTU stand-in with rtu.conf and these overrides, on UDP or on the line ttyS98.</summary>
         public sealed class StandIn : IDisposable
         {
-            public readonly RTU.Device Device;
             private readonly RTU.Links links;
             private readonly Process socat;
+            private readonly List<Comm> comms = new List<Comm>();
 
             public StandIn(bool serial = false, params string[] config)
             {
-                Device = new RTU.Device(RTU.Config.Load(Path.Combine(Path.GetDirectoryName(ShellHarness.Ini), "rtu.conf"), config));
+                var device = new RTU.Device(RTU.Config.Load(Path.Combine(Path.GetDirectoryName(ShellHarness.Ini), "rtu.conf"), config));
                 if (!serial)
                 {
-                    links = new RTU.Links(Device, "127.0.0.1", null);
+                    links = new RTU.Links(device, "127.0.0.1", null);
                     return;
                 }
                 socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + Line + " pty,raw,echo=0,link=/tmp/ttyS98.device") { UseShellExecute = false });
                 for (var i = 0; i < 100 && !(File.Exists(Line) && File.Exists("/tmp/ttyS98.device")); i++) Thread.Sleep(50);
-                links = new RTU.Links(Device, null, "/tmp/ttyS98.device");
+                links = new RTU.Links(device, null, "/tmp/ttyS98.device");
             }
-
-            private readonly List<Comm> comms = new List<Comm>();
 
             /// <summary>A UDP link of the test's own to the stand-in, closed with it.</summary>
             public Comm Link()

@@ -109,7 +109,7 @@ namespace DownloadService
                                         Reboot();
                                         return;
                                     case CMD_RFN:
-                                        answer = List(Directory.GetFiles(root, "*", SearchOption.AllDirectories), "");
+                                        answer = List(Directory.GetFiles(root, "*", SearchOption.AllDirectories).Where(f => f != runFile).ToArray(), "");
                                         break;
                                     case CMD_RDN:
                                         answer = List(Directory.GetDirectories(root, "*", SearchOption.AllDirectories), "/mnt/");

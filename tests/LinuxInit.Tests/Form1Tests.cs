@@ -167,7 +167,6 @@ namespace LinuxInit.Tests
             });
         }
 
-        // Argument start, then the handshake loop running until a first reply is shown.
         [Fact]
         public void Open_without_a_chosen_port_or_with_a_missing_port_says_so_and_stays_closed()
         {
@@ -186,6 +185,7 @@ namespace LinuxInit.Tests
             });
         }
 
+        // Argument start, then the handshake loop running until a first reply is shown.
         private void OnLoop(Action<Form1> body)
         {
             OnForm(new[] { "com=" + Port }, form =>

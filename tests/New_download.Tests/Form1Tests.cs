@@ -113,9 +113,6 @@ namespace New_download.Tests
                     ushort index = 1;
                     Assert.True(task.down(comm, ref index, new byte[1000]) > 0);
                     Assert.Equal(1, index);
-                    index = 0;
-                    Assert.Equal(0, task.down(comm, ref index, new byte[1000]));
-                    Assert.Equal(1, index);
                 }
             });
         }

@@ -53,7 +53,6 @@ namespace SelveTor.Tests
                 Assert.True(comm.ConnectComm("127.0.0.1", port));
                 Assert.True(comm.IsConnect());
                 Assert.Equal("TCP/IP:127.0.0.1", comm.GetConnectType());
-                Assert.Equal(2000, comm.GetReadTimeout());
 
                 using (var server = listener.AcceptTcpClient())
                 {

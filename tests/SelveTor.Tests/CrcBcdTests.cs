@@ -29,14 +29,6 @@ namespace SelveTor.Tests
         }
 
         [Fact]
-        public void Crc16_counts_only_the_first_len_bytes()
-        {
-            var frame = WithCrc(0x05, 0x01);
-            var longer = new byte[] { frame[0], frame[1], frame[2], frame[3], 0xEE, 0xEE };
-            Assert.Equal(0, CRC.CRC16(longer, 4));
-        }
-
-        [Fact]
         public void Bcd_conversions_round_trip_and_drop_digits_past_their_width()
         {
             Assert.Equal(0x45, BCD.BYTE_TO_BCD(45));

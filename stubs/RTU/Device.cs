@@ -3,13 +3,13 @@
 // of 1, 137, 2, 1, data type, group, id, payload length, payload, answered with a frame of the same
 // data type. It holds what its configuration (Config.cs) gives and what the shell writes: identity,
 // its own settings, wells (run state, run times, block cards, start/stop and intermittent-pumping
-// parameters), meter slots, IO values and ranges, collection-block tables, and a log of what it
-// handled that the monitor port reads. Links.cs puts it on UDP and on a serial line.
+// parameters), meter slots (their data and information from the METER lines), DI, DO, AI and AO
+// values and ranges, collection-block tables, and a log of what it handled that the monitor port
+// reads. Links.cs puts it on UDP and on a serial line.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using SelveTor;
 
 namespace RTU
 {
@@ -25,7 +25,7 @@ namespace RTU
             public byte Cmd, CjCmd, CjSt;
             public double Today, Yesterday, Current, Total; // seconds
             public ushort Cards, ECards;
-            public DateTime LastCollect, CardTime;
+            public DateTime CardTime;
             public byte[] Rpc = new byte[36], OnOff = new byte[14], Jc = new byte[26];
             public byte[] Header = new byte[40];
             public ushort[] Words = new ushort[0];
@@ -36,6 +36,7 @@ namespace RTU
             public byte[] Run = new byte[50];
             public ushort Address, Code, Reads;
             public string Link = "ZIGBEE0";
+            public string[] Fields = new string[0]; // the METER line's fields
             public ushort Type { get { return BitConverter.ToUInt16(Run, 4); } }
             public byte Group { get { return Run[6]; } }
             public bool Used { get { return Type != 0 || Run[7] != 0; } }
@@ -48,11 +49,10 @@ namespace RTU
         private TimeSpan clockOffset;
         private readonly List<Well> wells = new List<Well>();
         private readonly Meter[] meters = new Meter[MeterSlots];
-        private readonly ushort[] dout, aiStd, aoStd;
+        private readonly ushort[] din, dout, aiStd, aoStd;
         private readonly float[][] aiRange, aoRange;
         private readonly Dictionary<string, List<byte[]>> iom = new Dictionary<string, List<byte[]>>();
         private readonly List<KeyValuePair<string, string>> log = new List<KeyValuePair<string, string>>();
-        private DateTime lastTick = DateTime.Now;
 
         public Device(Config config)
         {
@@ -108,7 +108,7 @@ namespace RTU
                 if (int.TryParse(on, out n) && n >= 1 && n <= wells.Count) { wells[n - 1].On = true; wells[n - 1].Cmd = 1; }
             }
 
-            // RUN=well,today's hours,yesterday's hours,total hours: the run times the wells start with.
+            // RUN=well,today's hours,yesterday's hours,total hours: the run times the wells hold.
             foreach (var r in cfg.All("RUN"))
             {
                 var f = r.Split(',').Select(double.Parse).ToArray();
@@ -116,7 +116,10 @@ namespace RTU
                 w.Today = f[1] * 3600; w.Yesterday = f[2] * 3600; w.Total = f[3] * 3600;
             }
 
-            // METER=type,group,id,address(hex),vendor code,link ; slots filled in order.
+            // METER=type,group,id,address(hex),vendor code,link, then what the shell shows of the meter
+            // (empty or missing: 0 or blank): link efficiency %,battery (0.1 V),readings (space-separated),
+            // model,serial number,firmware,software version,range top,range bottom,accuracy (these five
+            // in 0.01),protection,explosion class. Slots are filled in order.
             var slot = 0;
             foreach (var m in cfg.All("METER"))
             {
@@ -126,13 +129,13 @@ namespace RTU
                 mt.Address = Convert.ToUInt16(f[3], 16);
                 mt.Code = ushort.Parse(f[4]);
                 mt.Link = f[5];
+                mt.Fields = f;
             }
 
+            din = Values("DIVALUE", cfg.Count("DI"));
             dout = new ushort[cfg.Count("DO")];
             aoStd = new ushort[cfg.Count("AO")];
-            aiStd = new ushort[cfg.Count("AI")];
-            var aiv = cfg.Get("AIVALUE", "").Split(',');
-            for (var i = 0; i < aiStd.Length && i < aiv.Length; i++) ushort.TryParse(aiv[i], out aiStd[i]);
+            aiStd = Values("AIVALUE", cfg.Count("AI"));
             aiRange = Enumerable.Range(0, aiStd.Length).Select(i => new float[] { 100, 0 }).ToArray();
             aoRange = Enumerable.Range(0, aoStd.Length).Select(i => new float[] { 100, 0 }).ToArray();
 
@@ -164,7 +167,6 @@ namespace RTU
             Array.Copy(req, 8, data, 0, data.Length);
             lock (sync)
             {
-                Tick();
                 byte rg = grp, rid = id;
                 string note;
                 var reply = Answer(type, ref rg, ref rid, data, out note);
@@ -237,7 +239,6 @@ namespace RTU
                     var m = meters[id] ?? NewMeter(0, 0, 0);
                     Array.Clear(m.Run, 0, 50);
                     Array.Copy(d, 0, m.Run, 0, Math.Min(50, d.Length));
-                    Crc(m.Run);
                     meters[id] = m.Used ? m : null;
                     note = "meter slot " + id + (m.Used ? " set to type " + m.Type : " cleared");
                     if (m.Used) MeterLog(m, id, "run parameters written");
@@ -250,8 +251,7 @@ namespace RTU
                 case 0x08:
                     if (well == null || d.Length < 15) return null;
                     Array.Clear(well.Rpc, 0, 36);
-                    Array.Copy(d, 2, well.Rpc, 2, Math.Min(34, d.Length - 2));
-                    Crc(well.Rpc);
+                    Array.Copy(d, 0, well.Rpc, 0, Math.Min(36, d.Length));
                     note = "well " + grp + " parameters written";
                     return (byte[])well.Rpc.Clone();
                 case 0x10:
@@ -343,7 +343,6 @@ namespace RTU
                     {
                         if (d.Length < block.Length) return null;
                         Array.Copy(d, block, block.Length);
-                        Crc(block);
                     }
                     note = "well " + grp + (type <= 0x27 ? " start/stop" : " intermittent pumping") + " parameters" + (type % 2 == 1 ? " written" : "");
                     return (byte[])block.Clone();
@@ -368,8 +367,8 @@ namespace RTU
                     w.On = false; w.Cmd = 2;
                     return "well off";
                 case 3:
-                    // A card needs a running oil well (well type 0); otherwise the action is not echoed.
-                    if (!w.On || BitConverter.ToUInt16(w.Rpc, 2) != 0) { act = 0; return "block collection refused"; }
+                    // A card needs a running well; otherwise the action is not echoed.
+                    if (!w.On) { act = 0; return "block collection refused"; }
                     Collect(w);
                     w.CjCmd = 3;
                     return "block collected, " + w.Words.Length / 4 + " points";
@@ -420,7 +419,6 @@ namespace RTU
             w.Words = words;
             w.Cards++; w.ECards++;
             w.CjSt = 1;
-            w.LastCollect = DateTime.Now;
             w.CardTime = now;
         }
 
@@ -431,8 +429,7 @@ namespace RTU
             r[1] = w.Cmd;
             r[2] = w.CjCmd;
             r[3] = w.CjSt;
-            int every = BitConverter.ToUInt16(w.Rpc, 6);
-            W(r, 4, (ushort)(every == 0 ? 0 : Math.Max(0, every - (DateTime.Now - w.LastCollect).TotalSeconds)));
+            // Bytes 4-5 (the collection countdown) stay 0: the stand-in collects only on 块数据采集.
             W(r, 6, w.Cards);
             W(r, 8, w.ECards);
             Array.Copy(BitConverter.GetBytes(w.Cards == 0 ? 0u : (uint)(w.CardTime - new DateTime(1970, 1, 1)).TotalSeconds), 0, r, 10, 4);
@@ -460,9 +457,8 @@ namespace RTU
                     Array.Copy(BitConverter.GetBytes(Fac(aoRange[id], aoStd[id])), 0, r, 2, 4);
                     break;
                 case 3:
-                    // DI n reads well n's run state; past the wells it reads back DO n.
-                    if (id >= cfg.Count("DI")) return null;
-                    W(r, 0, (ushort)(id < wells.Count ? (wells[id].On ? 1 : 0) : id < dout.Length ? dout[id] : 0));
+                    if (id >= din.Length) return null;
+                    W(r, 0, din[id]);
                     break;
                 case 4:
                     if (id >= dout.Length) return null;
@@ -510,14 +506,13 @@ namespace RTU
             Array.Copy(m.Run, 4, r, 6, 2);
             r[8] = m.Group;
             r[9] = m.Run[7];
-            r[10] = (byte)(m.Address == 0 ? 0 : 80);
-            r[11] = 36;
+            r[10] = (byte)Num(m, 6);
+            r[11] = (byte)Num(m, 7);
             Array.Copy(m.Run, 8, r, 12, 2);
             W(r, 16, m.Reads);
-            // Readings follow the run state of the meter's well and move a little with each read.
-            var running = m.Group >= 1 && m.Group <= wells.Count && wells[m.Group - 1].On;
-            for (var j = 0; j < 20; j++)
-                Array.Copy(BitConverter.GetBytes((float)((running ? 1.0 : 0.1) * (j + 1) * 1.5 + (m.Reads % 100) * 0.01)), 0, r, 18 + 4 * j, 4);
+            var readings = Field(m, 8).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            for (var j = 0; j < 20 && j < readings.Length; j++)
+                Array.Copy(BitConverter.GetBytes(float.Parse(readings[j], System.Globalization.CultureInfo.InvariantCulture)), 0, r, 18 + 4 * j, 4);
             return r;
         }
 
@@ -525,16 +520,11 @@ namespace RTU
         {
             var r = new byte[68];
             r[0] = (byte)(m.Address >> 8); r[1] = (byte)m.Address;
-            Put(r, 4, "YB" + m.Type.ToString("D3"), 8);
-            Put(r, 12, "SN" + m.Address.ToString("X4") + m.Code.ToString("D4"), 16);
-            W(r, 28, 100);
-            W(r, 30, (ushort)(100 + m.Type));
-            var up = BitConverter.ToUInt16(m.Run, 18);
-            W(r, 32, up == 0 ? (ushort)10000 : up);
-            W(r, 34, 0);
-            W(r, 36, 50);
-            Put(r, 38, "IP67", 8);
-            Put(r, 46, "Exia IIC T4", 12);
+            Put(r, 4, Field(m, 9), 8);
+            Put(r, 12, Field(m, 10), 16);
+            for (var i = 0; i < 5; i++) W(r, 28 + 2 * i, unchecked((ushort)Num(m, 11 + i)));
+            Put(r, 38, Field(m, 16), 8);
+            Put(r, 46, Field(m, 17), 12);
             Put(r, 58, m.Link, 10);
             return r;
         }
@@ -549,8 +539,28 @@ namespace RTU
             W(m.Run, 12, 20);
             W(m.Run, 14, 100);
             W(m.Run, 16, 16);
-            Crc(m.Run);
             return m;
+        }
+
+        /// <summary>The METER line's field i, or "" where the line has none.</summary>
+        private static string Field(Meter m, int i)
+        {
+            return i < m.Fields.Length ? m.Fields[i].Trim() : "";
+        }
+
+        private static int Num(Meter m, int i)
+        {
+            int v;
+            return int.TryParse(Field(m, i), out v) ? v : 0;
+        }
+
+        /// <summary>A KEY=v1,v2,... line as n held values (missing ones 0).</summary>
+        private ushort[] Values(string key, int n)
+        {
+            var v = new ushort[n];
+            var f = cfg.Get(key, "").Split(',');
+            for (var i = 0; i < n && i < f.Length; i++) ushort.TryParse(f[i], out v[i]);
+            return v;
         }
 
         private void MeterLog(Meter m, int slot, string what)
@@ -562,32 +572,12 @@ namespace RTU
         {
             while (wells.Count < n)
             {
-                var w = new Well { LastCollect = DateTime.Now };
+                var w = new Well();
                 W(w.Rpc, 6, 600);
                 W(w.Rpc, 8, 200);
-                Crc(w.Rpc);
-                Crc(w.OnOff);
-                Crc(w.Jc);
                 wells.Add(w);
             }
             if (wells.Count > n) wells.RemoveRange(n, wells.Count - n);
-        }
-
-        /// <summary>Runs the clock: run times of running wells, the day change, timed block collection.</summary>
-        private void Tick()
-        {
-            var now = DateTime.Now;
-            var dt = (now - lastTick).TotalSeconds;
-            var newDay = (now + clockOffset).Date != (lastTick + clockOffset).Date;
-            lastTick = now;
-            foreach (var w in wells)
-            {
-                if (newDay) { w.Yesterday = w.Today; w.Today = 0; }
-                if (!w.On) continue;
-                w.Today += dt; w.Current += dt; w.Total += dt;
-                int every = BitConverter.ToUInt16(w.Rpc, 6);
-                if (every > 0 && BitConverter.ToUInt16(w.Rpc, 2) == 0 && (now - w.LastCollect).TotalSeconds >= every) Collect(w);
-            }
         }
 
         private void Log(string channel, string text)
@@ -612,12 +602,6 @@ namespace RTU
         private static void W(byte[] b, int at, ushort v)
         {
             Array.Copy(BitConverter.GetBytes(v), 0, b, at, 2);
-        }
-
-        /// <summary>The block's CRC word (bytes 0-1) over the rest of it.</summary>
-        private static void Crc(byte[] b)
-        {
-            W(b, 0, CRC.CRC16(b.Skip(2).ToArray(), (ushort)(b.Length - 2)));
         }
 
         /// <summary>Text into a fixed field: identity text the shell shows is padded with spaces (the

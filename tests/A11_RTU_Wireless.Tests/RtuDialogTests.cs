@@ -7,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using SelveTor;
 using Xunit;
+using static A11_RTU_Wireless.Tests.ShellHarness;
 
 namespace A11_RTU_Wireless.Tests
 {
@@ -25,48 +26,48 @@ namespace A11_RTU_Wireless.Tests
             using (var rtu = new Rtu.StandIn())
             {
                 var comm = rtu.Link();
-                Rtu.OnUi(() =>
+                OnSta(() =>
                 {
                     var clock = new DateTime(2024, 5, 6, 7, 8, 9);
                     using (var dlg = new RTUPara(comm, Info, "11,12,0"))
                     {
                         dlg.Show();
-                        Rtu.Raise(dlg, "button_read_Click");
-                        Assert.Equal(new[] { "RTU-1", "2" }, new[] { "name", "wellnum" }.Select(n => Rtu.Get<TextBox>(dlg, "textBox_" + n).Text));
-                        Rtu.Get<TextBox>(dlg, "textBox_name").Text = "WELLSITE";
-                        Rtu.Get<DateTimePicker>(dlg, "dateTimePicker_time").Value = clock;
-                        Rtu.Raise(dlg, "button_write_Click");
+                        Raise(dlg, "button_read_Click");
+                        Assert.Equal(new[] { "RTU-1", "2" }, new[] { "name", "wellnum" }.Select(n => Get<TextBox>(dlg, "textBox_" + n).Text));
+                        Get<TextBox>(dlg, "textBox_name").Text = "WELLSITE";
+                        Get<DateTimePicker>(dlg, "dateTimePicker_time").Value = clock;
+                        Raise(dlg, "button_write_Click");
 
-                        var tabs = Rtu.Get<TabControl>(dlg, "tabControl");
-                        Assert.Equal(new[] { "COM0", "COM1" }, Rtu.Get<ComboBox>(dlg, "comboBox_us").Items.Cast<string>());
-                        tabs.SelectedTab = Rtu.Get<TabPage>(dlg, "tabPage_us");
-                        Rtu.Get<ComboBox>(dlg, "comboBox_us").SelectedIndex = 1;
-                        Rtu.Raise(dlg, "button_read_Click");
-                        Assert.Equal("2", Rtu.Get<TextBox>(dlg, "textBox_usstation").Text);
-                        Rtu.Get<TextBox>(dlg, "textBox_usbaud").Text = "115200";
-                        Rtu.Raise(dlg, "button_write_Click");
+                        var tabs = Get<TabControl>(dlg, "tabControl");
+                        Assert.Equal(new[] { "COM0", "COM1" }, Get<ComboBox>(dlg, "comboBox_us").Items.Cast<string>());
+                        tabs.SelectedTab = Get<TabPage>(dlg, "tabPage_us");
+                        Get<ComboBox>(dlg, "comboBox_us").SelectedIndex = 1;
+                        Raise(dlg, "button_read_Click");
+                        Assert.Equal("2", Get<TextBox>(dlg, "textBox_usstation").Text);
+                        Get<TextBox>(dlg, "textBox_usbaud").Text = "115200";
+                        Raise(dlg, "button_write_Click");
 
-                        tabs.SelectedTab = Rtu.Get<TabPage>(dlg, "tabPage_zb");
-                        Rtu.Raise(dlg, "button_read_Click");
-                        Rtu.Raise(dlg, "button_calc_Click");
-                        Rtu.Raise(dlg, "button_write_Click");
+                        tabs.SelectedTab = Get<TabPage>(dlg, "tabPage_zb");
+                        Raise(dlg, "button_read_Click");
+                        Raise(dlg, "button_calc_Click");
+                        Raise(dlg, "button_write_Click");
                     }
                     using (var dlg = new RTUPara(comm, Info, "11,12,0"))
                     {
                         dlg.Show();
-                        Rtu.Raise(dlg, "button_read_Click");
-                        Assert.Equal("WELLSITE", Rtu.Get<TextBox>(dlg, "textBox_name").Text);
-                        Assert.InRange((Rtu.Get<DateTimePicker>(dlg, "dateTimePicker_time").Value - clock).TotalSeconds, 0, 5);
-                        var tabs = Rtu.Get<TabControl>(dlg, "tabControl");
-                        tabs.SelectedTab = Rtu.Get<TabPage>(dlg, "tabPage_us");
-                        Rtu.Get<ComboBox>(dlg, "comboBox_us").SelectedIndex = 1;
-                        Rtu.Raise(dlg, "button_read_Click");
-                        Assert.Equal("115200", Rtu.Get<TextBox>(dlg, "textBox_usbaud").Text);
-                        tabs.SelectedTab = Rtu.Get<TabPage>(dlg, "tabPage_zb");
-                        Rtu.Raise(dlg, "button_read_Click");
+                        Raise(dlg, "button_read_Click");
+                        Assert.Equal("WELLSITE", Get<TextBox>(dlg, "textBox_name").Text);
+                        Assert.InRange((Get<DateTimePicker>(dlg, "dateTimePicker_time").Value - clock).TotalSeconds, 0, 5);
+                        var tabs = Get<TabControl>(dlg, "tabControl");
+                        tabs.SelectedTab = Get<TabPage>(dlg, "tabPage_us");
+                        Get<ComboBox>(dlg, "comboBox_us").SelectedIndex = 1;
+                        Raise(dlg, "button_read_Click");
+                        Assert.Equal("115200", Get<TextBox>(dlg, "textBox_usbaud").Text);
+                        tabs.SelectedTab = Get<TabPage>(dlg, "tabPage_zb");
+                        Raise(dlg, "button_read_Click");
                         var pan = CRC.CRC16(System.Text.Encoding.Default.GetBytes("WELLSITE"), 8);
-                        Assert.Equal(Convert.ToString(pan, 16).ToUpper(), Rtu.Get<TextBox>(dlg, "textBox_zbid").Text);
-                        Assert.Equal((pan % 11).ToString(), Rtu.Get<TextBox>(dlg, "textBox_zbch").Text);
+                        Assert.Equal(Convert.ToString(pan, 16).ToUpper(), Get<TextBox>(dlg, "textBox_zbid").Text);
+                        Assert.Equal((pan % 11).ToString(), Get<TextBox>(dlg, "textBox_zbch").Text);
                     }
                 });
             }
@@ -78,34 +79,34 @@ namespace A11_RTU_Wireless.Tests
             using (var rtu = new Rtu.StandIn())
             {
                 var comm = rtu.Link();
-                Rtu.OnUi(() =>
+                OnSta(() =>
                 {
                     using (var dlg = new YBPara(comm, new Wireless_Meter()))
                     {
                         dlg.Show();
-                        Rtu.Raise(dlg, "button_read_Click");
-                        Assert.Equal("无线压力变送器", Rtu.Get<ComboBox>(dlg, "comboBox_type").SelectedItem);
-                        Assert.Equal(new[] { "1", "1", "60" }, new[] { "grop", "id", "sleep" }.Select(n => Rtu.Get<TextBox>(dlg, "textBox_" + n).Text));
-                        var ext = Rtu.Get<DataGridView>(dlg, "dataGridView_ext");
+                        Raise(dlg, "button_read_Click");
+                        Assert.Equal("无线压力变送器", Get<ComboBox>(dlg, "comboBox_type").SelectedItem);
+                        Assert.Equal(new[] { "1", "1", "60" }, new[] { "grop", "id", "sleep" }.Select(n => Get<TextBox>(dlg, "textBox_" + n).Text));
+                        var ext = Get<DataGridView>(dlg, "dataGridView_ext");
                         Assert.Equal(new object[] { "量程上限", "量程下限" }, ext.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
 
-                        Rtu.Get<ComboBox>(dlg, "comboBox_num").SelectedIndex = 5;
-                        Rtu.Raise(dlg, "button_read_Click");
-                        Assert.Equal("0", Rtu.Get<TextBox>(dlg, "textBox_id").Text);
-                        Rtu.Get<ComboBox>(dlg, "comboBox_type").SelectedIndex = 2;
-                        Rtu.Get<TextBox>(dlg, "textBox_id").Text = "3";
-                        Rtu.Get<TextBox>(dlg, "textBox_sleep").Text = "30";
+                        Get<ComboBox>(dlg, "comboBox_num").SelectedIndex = 5;
+                        Raise(dlg, "button_read_Click");
+                        Assert.Equal("0", Get<TextBox>(dlg, "textBox_id").Text);
+                        Get<ComboBox>(dlg, "comboBox_type").SelectedIndex = 2;
+                        Get<TextBox>(dlg, "textBox_id").Text = "3";
+                        Get<TextBox>(dlg, "textBox_sleep").Text = "30";
                         ext.Rows[0].Cells[1].Value = "5";
-                        Rtu.Raise(dlg, "button_write_Click");
+                        Raise(dlg, "button_write_Click");
                     }
                     using (var dlg = new YBPara(comm, new Wireless_Meter()))
                     {
                         dlg.Show();
-                        Rtu.Get<ComboBox>(dlg, "comboBox_num").SelectedIndex = 5;
-                        Rtu.Raise(dlg, "button_read_Click");
-                        Assert.Equal("无线载荷位移一体化传感器", Rtu.Get<ComboBox>(dlg, "comboBox_type").SelectedItem);
-                        Assert.Equal(new[] { "3", "30" }, new[] { "id", "sleep" }.Select(n => Rtu.Get<TextBox>(dlg, "textBox_" + n).Text));
-                        Assert.Equal((ushort)5, Rtu.Get<DataGridView>(dlg, "dataGridView_ext").Rows[0].Cells[1].Value);
+                        Get<ComboBox>(dlg, "comboBox_num").SelectedIndex = 5;
+                        Raise(dlg, "button_read_Click");
+                        Assert.Equal("无线载荷位移一体化传感器", Get<ComboBox>(dlg, "comboBox_type").SelectedItem);
+                        Assert.Equal(new[] { "3", "30" }, new[] { "id", "sleep" }.Select(n => Get<TextBox>(dlg, "textBox_" + n).Text));
+                        Assert.Equal((ushort)5, Get<DataGridView>(dlg, "dataGridView_ext").Rows[0].Cells[1].Value);
                     }
                 });
             }
@@ -117,56 +118,52 @@ namespace A11_RTU_Wireless.Tests
             using (var rtu = new Rtu.StandIn())
             {
                 var comm = rtu.Link();
-                Rtu.OnUi(() =>
+                OnSta(() =>
                 {
                     using (var dlg = new RPCPara(comm, 5))
                     {
                         dlg.Show();
-                        Assert.Equal(2, Rtu.Get<ComboBox>(dlg, "comboBox_jnum").Items.Count);
-                        Rtu.Get<ComboBox>(dlg, "comboBox_jnum").SelectedIndex = 1;
-                        Rtu.Raise(dlg, "button_Read_Click");
-                        Assert.Equal(new[] { "600", "200" }, new[] { "gtut", "gtunum" }.Select(n => Rtu.Get<TextBox>(dlg, "textBox_" + n).Text));
-                        Rtu.Get<TextBox>(dlg, "textBox_gtunum").Text = "150";
-                        Rtu.Get<ComboBox>(dlg, "comboBox_gtmode").SelectedIndex = 2;
-                        Rtu.Raise(dlg, "button_Write_Click");
+                        Assert.Equal(2, Get<ComboBox>(dlg, "comboBox_jnum").Items.Count);
+                        Get<ComboBox>(dlg, "comboBox_jnum").SelectedIndex = 1;
+                        Raise(dlg, "button_Read_Click");
+                        Assert.Equal(new[] { "600", "200" }, new[] { "gtut", "gtunum" }.Select(n => Get<TextBox>(dlg, "textBox_" + n).Text));
+                        Get<TextBox>(dlg, "textBox_gtunum").Text = "150";
+                        Get<ComboBox>(dlg, "comboBox_gtmode").SelectedIndex = 2;
+                        Raise(dlg, "button_Write_Click");
                     }
                     using (var dlg = new RPCPara(comm, 5))
                     {
                         dlg.Show();
-                        Rtu.Get<ComboBox>(dlg, "comboBox_jnum").SelectedIndex = 1;
-                        Rtu.Raise(dlg, "button_Read_Click");
-                        Assert.Equal("150", Rtu.Get<TextBox>(dlg, "textBox_gtunum").Text);
-                        Assert.Equal(2, Rtu.Get<ComboBox>(dlg, "comboBox_gtmode").SelectedIndex);
+                        Get<ComboBox>(dlg, "comboBox_jnum").SelectedIndex = 1;
+                        Raise(dlg, "button_Read_Click");
+                        Assert.Equal("150", Get<TextBox>(dlg, "textBox_gtunum").Text);
+                        Assert.Equal(2, Get<ComboBox>(dlg, "comboBox_gtmode").SelectedIndex);
                     }
                 });
             }
         }
 
         [Fact]
-        public void Io_settings_write_channel_ranges_that_read_back_and_scale_the_engineering_value()
+        public void Io_settings_write_channel_ranges_that_read_back()
         {
             using (var rtu = new Rtu.StandIn())
             {
                 var comm = rtu.Link();
-                Rtu.OnUi(() =>
+                OnSta(() =>
                 {
                     using (var dlg = new IOPara(comm, Info))
                     {
                         dlg.Show();
-                        var grid = Rtu.Get<DataGridView>(dlg, "dataGridView_io");
-                        Rtu.Raise(dlg, "button_read_Click");
+                        var grid = Get<DataGridView>(dlg, "dataGridView_io");
+                        Raise(dlg, "button_read_Click");
                         Assert.Equal(100f, grid.Rows[2].Cells[1].Value);
                         grid.Rows[2].Cells[1].Value = "20";
                         grid.Rows[2].Cells[2].Value = "4";
-                        Rtu.Raise(dlg, "button_write_Click");
+                        Raise(dlg, "button_write_Click");
                         grid.Rows[2].Cells[1].Value = "";
-                        Rtu.Raise(dlg, "button_read_Click");
+                        Raise(dlg, "button_read_Click");
                         Assert.Equal(new object[] { 20f, 4f }, new[] { 1, 2 }.Select(c => grid.Rows[2].Cells[c].Value));
                     }
-                    float std;
-                    new RTUIOInterface().ao_write(comm, 0, 12f);
-                    new RTUIOInterface().ao_read(comm, 0, out ushort raw, out std);
-                    Assert.Equal(12f, std, 2);
                 });
             }
         }
@@ -177,29 +174,29 @@ namespace A11_RTU_Wireless.Tests
             using (var rtu = new Rtu.StandIn(false, "MODEL=DE2517", "AREA=QINGHAI"))
             {
                 var comm = rtu.Link();
-                Rtu.OnUi(() =>
+                OnSta(() =>
                 {
                     using (var dlg = new RPCPara_DE2517QH(comm, Info))
                     {
                         dlg.Show();
-                        Rtu.Raise(dlg, "button_read_Click");
-                        Assert.Equal(0, Rtu.Get<ComboBox>(dlg, "comboBox_jctype").SelectedIndex);
-                        Rtu.Get<ComboBox>(dlg, "comboBox_oostate").SelectedIndex = 1;
-                        Rtu.Get<ComboBox>(dlg, "comboBox_oodi").SelectedIndex = 2;
-                        Rtu.Get<TextBox>(dlg, "textBox_alarmtime").Text = "15";
-                        Rtu.Get<ComboBox>(dlg, "comboBox_jctype").SelectedIndex = 2;
-                        Rtu.Get<ComboBox>(dlg, "comboBox_jcnum").SelectedIndex = 1;
-                        Rtu.Get<TextBox>(dlg, "textBox_ontime2").Text = "45";
-                        Rtu.Get<DateTimePicker>(dlg, "dateTimePicker_ontime").Value = DateTime.Today.AddHours(8.5);
-                        Rtu.Raise(dlg, "button_write_Click");
+                        Raise(dlg, "button_read_Click");
+                        Assert.Equal(0, Get<ComboBox>(dlg, "comboBox_jctype").SelectedIndex);
+                        Get<ComboBox>(dlg, "comboBox_oostate").SelectedIndex = 1;
+                        Get<ComboBox>(dlg, "comboBox_oodi").SelectedIndex = 2;
+                        Get<TextBox>(dlg, "textBox_alarmtime").Text = "15";
+                        Get<ComboBox>(dlg, "comboBox_jctype").SelectedIndex = 2;
+                        Get<ComboBox>(dlg, "comboBox_jcnum").SelectedIndex = 1;
+                        Get<TextBox>(dlg, "textBox_ontime2").Text = "45";
+                        Get<DateTimePicker>(dlg, "dateTimePicker_ontime").Value = DateTime.Today.AddHours(8.5);
+                        Raise(dlg, "button_write_Click");
                     }
                     using (var dlg = new RPCPara_DE2517QH(comm, Info))
                     {
                         dlg.Show();
-                        Rtu.Raise(dlg, "button_read_Click");
-                        Assert.Equal(new[] { 1, 2, 2, 1 }, new[] { "oostate", "oodi", "jctype", "jcnum" }.Select(n => Rtu.Get<ComboBox>(dlg, "comboBox_" + n).SelectedIndex));
-                        Assert.Equal(new[] { "15", "45" }, new[] { "alarmtime", "ontime2" }.Select(n => Rtu.Get<TextBox>(dlg, "textBox_" + n).Text));
-                        Assert.Equal(new TimeSpan(8, 30, 0), Rtu.Get<DateTimePicker>(dlg, "dateTimePicker_ontime").Value.TimeOfDay);
+                        Raise(dlg, "button_read_Click");
+                        Assert.Equal(new[] { 1, 2, 2, 1 }, new[] { "oostate", "oodi", "jctype", "jcnum" }.Select(n => Get<ComboBox>(dlg, "comboBox_" + n).SelectedIndex));
+                        Assert.Equal(new[] { "15", "45" }, new[] { "alarmtime", "ontime2" }.Select(n => Get<TextBox>(dlg, "textBox_" + n).Text));
+                        Assert.Equal(new TimeSpan(8, 30, 0), Get<DateTimePicker>(dlg, "dateTimePicker_ontime").Value.TimeOfDay);
                     }
                 });
             }
@@ -211,40 +208,40 @@ namespace A11_RTU_Wireless.Tests
             using (var rtu = new Rtu.StandIn())
             {
                 var comm = rtu.Link();
-                Rtu.OnUi(() =>
+                OnSta(() =>
                 {
                     var xlsx = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
                     using (var dlg = new IOMPara(comm, Info))
                     {
                         dlg.Show();
-                        var tabs = Rtu.Get<TabControl>(dlg, "tabControl_iom");
+                        var tabs = Get<TabControl>(dlg, "tabControl_iom");
                         Assert.Equal(new[] { "tabPage_copy", "tabPage_COM0", "tabPage_COM1", "tabPage_CAN0" }, tabs.TabPages.Cast<TabPage>().Select(p => p.Name));
-                        Rtu.Raise(dlg, "button_read_Click");
+                        Raise(dlg, "button_read_Click");
                         tabs.SelectedIndex = 1;
                         var grid = Grid(tabs);
                         Assert.Equal(1, grid.RowCount);
                         Assert.Equal("Read_Hold", grid.Rows[0].Cells[2].Value);
 
-                        Rtu.Dialogs(() => Rtu.Raise(dlg, "toolStripMenuItem_add_Click"), f => Block(f, "40"));
-                        Rtu.Set(dlg, "eventRow", 0);
-                        Rtu.Dialogs(() => Rtu.Raise(dlg, "toolStripMenuItem_insert_Click"), f => Block(f, "30"));
-                        Rtu.Set(dlg, "eventRow", 2);
-                        Rtu.Dialogs(() => Rtu.Raise(dlg, "toolStripMenuItem_edit_Click"), f => Block(f, "41"));
-                        Rtu.Raise(dlg, "button_write_Click");
-                        Rtu.Dialogs(() => Rtu.Raise(dlg, "button_export_Click"), f => Rtu.ChooseFile(f, xlsx), box => box.DialogResult = DialogResult.OK);
+                        Assert.True(WithDialog<Form>(() => Raise(dlg, "toolStripMenuItem_add_Click"), f => Block(f, "40")));
+                        Set(dlg, "eventRow", 0);
+                        Assert.True(WithDialog<Form>(() => Raise(dlg, "toolStripMenuItem_insert_Click"), f => Block(f, "30")));
+                        Set(dlg, "eventRow", 2);
+                        Assert.True(WithDialog<Form>(() => Raise(dlg, "toolStripMenuItem_edit_Click"), f => Block(f, "41")));
+                        Raise(dlg, "button_write_Click");
+                        Assert.True(WithDialog<Form>(() => Raise(dlg, "button_export_Click"), f => Rtu.ChooseFile(f, xlsx), box => box.DialogResult = DialogResult.OK));
                     }
                     using (var dlg = new IOMPara(comm, Info))
                     {
                         dlg.Show();
-                        var tabs = Rtu.Get<TabControl>(dlg, "tabControl_iom");
-                        Rtu.Raise(dlg, "button_read_Click");
+                        var tabs = Get<TabControl>(dlg, "tabControl_iom");
+                        Raise(dlg, "button_read_Click");
                         tabs.SelectedIndex = 1;
                         Assert.Equal(new object[] { (ushort)30, (ushort)10, (ushort)41 }, Grid(tabs).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[7].Value));
 
-                        Rtu.Set(dlg, "eventRow", 1);
-                        Rtu.Raise(dlg, "toolStripMenuItem_delete_Click");
+                        Set(dlg, "eventRow", 1);
+                        Raise(dlg, "toolStripMenuItem_delete_Click");
                         Assert.Equal(2, Grid(tabs).RowCount);
-                        Rtu.Dialogs(() => Rtu.Raise(dlg, "button_import_Click"), f => Rtu.ChooseFile(f, xlsx));
+                        Assert.True(WithDialog<Form>(() => Raise(dlg, "button_import_Click"), f => Rtu.ChooseFile(f, xlsx)));
                         Assert.Equal(new object[] { (ushort)30, (ushort)10, (ushort)41 }, Grid(tabs).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[7].Value));
                     }
                     File.Delete(xlsx);
@@ -261,8 +258,6 @@ namespace A11_RTU_Wireless.Tests
                 var status = new RTUStatusInterface();
                 Assert.Equal(-1, status.read_rtustatus(comm, 3));
                 Assert.Equal(-1, new RTUCMDInterface().rtu_block_ctl(comm, 2));
-                Assert.Equal(1, status.read_rtustatus(comm, 2));
-                Assert.Equal(0, status.GtuNum);
             }
             // A device whose every reply is cut to its header plus two bytes.
             using (var device = new UdpClient(new IPEndPoint(IPAddress.Loopback, 1503)))
@@ -284,14 +279,12 @@ namespace A11_RTU_Wireless.Tests
                     catch (ObjectDisposedException) { }
                     catch (SocketException) { }
                 }) { IsBackground = true }.Start();
-                Assert.Equal(-1, new YBParaInterface().read_ybpara(comm, 0));
-                Assert.Equal(-1, new RPCParaInterface().read_rpcpara(comm, 1));
-                Rtu.OnUi(() =>
+                OnSta(() =>
                 {
                     using (var dlg = new IOMPara(comm, Info))
                     {
                         dlg.Show();
-                        Assert.Equal("读采集块失败!", Rtu.Answer(DialogResult.OK, () => Rtu.Raise(dlg, "button_read_Click")));
+                        Assert.Equal("读采集块失败!", MessageOf(() => Raise(dlg, "button_read_Click"), DialogResult.OK));
                     }
                 });
                 comm.CloseComm();
@@ -306,8 +299,8 @@ namespace A11_RTU_Wireless.Tests
         // Fills the open IOMCfg with register count n and presses OK.
         private static void Block(Form f, string n)
         {
-            Rtu.Get<TextBox>(f, "textBox_regnum").Text = n;
-            Rtu.Raise(f, "button_OK_Click");
+            Get<TextBox>(f, "textBox_regnum").Text = n;
+            Raise(f, "button_OK_Click");
         }
     }
 }

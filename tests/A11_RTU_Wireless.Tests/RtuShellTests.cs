@@ -5,12 +5,12 @@ using System.IO;
 using System.Linq;
 using System.Net.Sockets;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using SelveTor;
 using Xunit;
+using static A11_RTU_Wireless.Tests.ShellHarness;
 
 namespace A11_RTU_Wireless.Tests
 {
@@ -28,28 +28,28 @@ namespace A11_RTU_Wireless.Tests
                 Rtu.OnForm(form =>
                 {
                     Rtu.ConnectUdp(form, "80");
-                    var status = Rtu.Get<ToolStripStatusLabel>(form, "toolStripStatusLabel").Text;
+                    var status = Get<ToolStripStatusLabel>(form, "toolStripStatusLabel").Text;
                     Assert.StartsWith("UDP/IP:127.0.0.1 型号代码:A11", status);
                     Assert.Contains("软件版本:2.03", status);
                     Assert.Equal(80, TransData.TIMEDELAY);
-                    var monitor = Rtu.Get<ContextMenuStrip>(form, "contextMenuStrip_mt").Items.Cast<ToolStripItem>().Select(i => i.Text);
+                    var monitor = Get<ContextMenuStrip>(form, "contextMenuStrip_mt").Items.Cast<ToolStripItem>().Select(i => i.Text);
                     Assert.Equal(new[] { "清空", "导出", "DEBUG", "COM0", "COM1", "ZIGBEE0", "LORA0" }, monitor);
-                    Assert.Equal(5, Rtu.Get<DataGridView>(form, "dataGridView_di").ColumnCount);
-                    Assert.Equal(3, Rtu.Get<DataGridView>(form, "dataGridView_ao").ColumnCount);
-                    Assert.Equal((ushort)1, Rtu.Get<DataGridView>(form, "dataGridView_di").Rows[0].Cells[1].Value);
-                    Assert.True(Rtu.Get<TabControl>(form, "tabControl_info").Enabled);
-                    Assert.False(Rtu.Hidden(Rtu.Get<ToolStripMenuItem>(form, "ToolStripMenuItem_ioPara")));
-                    Assert.True(Rtu.Hidden(Rtu.Get<ToolStripMenuItem>(form, "ToolStripMenuItem_onoff")));
+                    Assert.Equal(5, Get<DataGridView>(form, "dataGridView_di").ColumnCount);
+                    Assert.Equal(3, Get<DataGridView>(form, "dataGridView_ao").ColumnCount);
+                    Assert.Equal((ushort)1, Get<DataGridView>(form, "dataGridView_di").Rows[0].Cells[1].Value);
+                    Assert.True(Get<TabControl>(form, "tabControl_info").Enabled);
+                    Assert.False(Rtu.Hidden(Get<ToolStripMenuItem>(form, "ToolStripMenuItem_ioPara")));
+                    Assert.True(Rtu.Hidden(Get<ToolStripMenuItem>(form, "ToolStripMenuItem_onoff")));
 
-                    Rtu.Dialogs(() => Rtu.Raise(form, "toolStripMenuItem_connect_Click"), f =>
+                    Assert.True(WithDialog<Form>(() => Raise(form, "toolStripMenuItem_connect_Click"), f =>
                     {
-                        Assert.Equal("断开", Rtu.Get<Button>(f, "button_open").Text);
-                        Rtu.Raise(f, "button_open_Click");
-                    });
-                    Assert.Equal("未连接", Rtu.Get<ToolStripStatusLabel>(form, "toolStripStatusLabel").Text);
-                    Assert.Null(Rtu.Get<Comm>(form, "comm"));
-                    Assert.False(Rtu.Get<TabControl>(form, "tabControl_info").Enabled);
-                    Assert.False(Rtu.Get<System.Windows.Forms.Timer>(form, "timer_mt").Enabled);
+                        Assert.Equal("断开", Get<Button>(f, "button_open").Text);
+                        Raise(f, "button_open_Click");
+                    }));
+                    Assert.Equal("未连接", Get<ToolStripStatusLabel>(form, "toolStripStatusLabel").Text);
+                    Assert.Null(Get<Comm>(form, "comm"));
+                    Assert.False(Get<TabControl>(form, "tabControl_info").Enabled);
+                    Assert.False(Get<System.Windows.Forms.Timer>(form, "timer_mt").Enabled);
                 });
         }
 
@@ -59,10 +59,10 @@ namespace A11_RTU_Wireless.Tests
             Rtu.OnForm(form =>
             {
                 Rtu.ConnectUdp(form, "50");
-                Assert.Equal("UDP/IP:127.0.0.1 连接失败！", Rtu.Get<ToolStripStatusLabel>(form, "toolStripStatusLabel").Text);
-                Assert.Null(Rtu.Get<Comm>(form, "comm"));
-                Assert.False(Rtu.Get<TabControl>(form, "tabControl_info").Enabled);
-                Assert.False(Rtu.Get<ToolStripMenuItem>(form, "toolStripMenuItem_para").Enabled);
+                Assert.Equal("UDP/IP:127.0.0.1 连接失败！", Get<ToolStripStatusLabel>(form, "toolStripStatusLabel").Text);
+                Assert.Null(Get<Comm>(form, "comm"));
+                Assert.False(Get<TabControl>(form, "tabControl_info").Enabled);
+                Assert.False(Get<ToolStripMenuItem>(form, "toolStripMenuItem_para").Enabled);
             });
         }
 
@@ -72,16 +72,16 @@ namespace A11_RTU_Wireless.Tests
             using (new Rtu.StandIn(true, "MODEL=DE2517", "AREA=QINGHAI"))
                 Rtu.OnForm(form =>
                 {
-                    Rtu.Dialogs(() => Rtu.Raise(form, "toolStripMenuItem_connect_Click"), f =>
+                    Assert.True(WithDialog<Form>(() => Raise(form, "toolStripMenuItem_connect_Click"), f =>
                     {
-                        Rtu.Get<ComboBox>(f, "comboBox_type").SelectedItem = Rtu.Line;
-                        Rtu.Raise(f, "button_open_Click");
-                    });
-                    Assert.StartsWith("COM:" + Rtu.Line + " 型号代码:DE2517", Rtu.Get<ToolStripStatusLabel>(form, "toolStripStatusLabel").Text);
-                    Assert.False(Rtu.Hidden(Rtu.Get<ToolStripMenuItem>(form, "ToolStripMenuItem_onoff")));
-                    Assert.Null(Rtu.Get<Comm>(form, "mt_comm"));
+                        Get<ComboBox>(f, "comboBox_type").SelectedItem = Rtu.Line;
+                        Raise(f, "button_open_Click");
+                    }));
+                    Assert.StartsWith("COM:" + Rtu.Line + " 型号代码:DE2517", Get<ToolStripStatusLabel>(form, "toolStripStatusLabel").Text);
+                    Assert.False(Rtu.Hidden(Get<ToolStripMenuItem>(form, "ToolStripMenuItem_onoff")));
+                    Assert.Null(Get<Comm>(form, "mt_comm"));
                     Rtu.Select(form, "tabPage_block");
-                    Assert.Equal("1", Rtu.Get<TextBox>(form, "textBox_runstate").Text);
+                    Assert.Equal("1", Get<TextBox>(form, "textBox_runstate").Text);
                 });
         }
 
@@ -93,18 +93,18 @@ namespace A11_RTU_Wireless.Tests
                 {
                     Rtu.ConnectUdp(form, "50");
                     Rtu.Select(form, "tabPage_yb");
-                    var grid = Rtu.Get<DataGridView>(form, "dataGridView_YB");
+                    var grid = Get<DataGridView>(form, "dataGridView_YB");
                     Assert.Equal(2, grid.RowCount);
                     Assert.Equal(new object[] { "1A01", "厂家一", "无线压力变送器" }, new[] { 1, 2, 3 }.Select(c => grid.Rows[0].Cells[c].Value));
                     Assert.Equal("无线温度变送器", grid.Rows[1].Cells[3].Value);
 
                     string title = null, text = null;
-                    Action<Form> read = f => { title = f.Text; text = Rtu.Get<TextBox>(f, "textBox_para").Text; f.Close(); };
-                    Rtu.Dialogs(() => Rtu.Call(form, "dataGridView_YB_CellContentClick", null, new DataGridViewCellEventArgs(11, 0)), read);
+                    Action<Form> read = f => { title = f.Text; text = Get<TextBox>(f, "textBox_para").Text; f.Close(); };
+                    Assert.True(WithDialog<Form>(() => Call(form, "dataGridView_YB_CellContentClick", null, new DataGridViewCellEventArgs(11, 0)), read));
                     Assert.Equal("常规数据", title);
                     Assert.StartsWith("压力:", text);
                     Assert.EndsWith("MPa\r\n", text);
-                    Rtu.Dialogs(() => Rtu.Call(form, "dataGridView_YB_CellContentClick", null, new DataGridViewCellEventArgs(12, 1)), read);
+                    Assert.True(WithDialog<Form>(() => Call(form, "dataGridView_YB_CellContentClick", null, new DataGridViewCellEventArgs(12, 1)), read));
                     Assert.Equal("1A02的仪表信息", title);
                     Assert.Contains("型号代码:YB002", text);
                     Assert.Contains("软件版本:1.02", text);
@@ -119,37 +119,37 @@ namespace A11_RTU_Wireless.Tests
                 {
                     Rtu.ConnectUdp(form, "50");
                     Rtu.Select(form, "tabPage_block");
-                    Rtu.Get<TextBox>(form, "textBox_grop").Text = "2";
-                    Rtu.Raise(form, "textBox_grop_Leave");
-                    Rtu.Raise(form, "button_rpcstat_Click");
-                    Assert.Equal("0", Rtu.Get<TextBox>(form, "textBox_runstate").Text);
+                    Get<TextBox>(form, "textBox_grop").Text = "2";
+                    Raise(form, "textBox_grop_Leave");
+                    Raise(form, "button_rpcstat_Click");
+                    Assert.Equal("0", Get<TextBox>(form, "textBox_runstate").Text);
 
-                    Assert.Equal("请确认是否开机", Rtu.Answer(DialogResult.Yes, () => Rtu.Raise(form, "button_rpcOn_Click")));
-                    Rtu.Answer(DialogResult.Yes, () => Rtu.Raise(form, "button_blockcj_Click"));
-                    Rtu.Raise(form, "button_rpcstat_Click");
-                    Assert.Equal(new[] { "1", "1", "3", "1" }, new[] { "runstate", "runcmd", "cjcmd", "gtnum" }.Select(n => Rtu.Get<TextBox>(form, "textBox_" + n).Text));
+                    Assert.Equal("请确认是否开机", MessageOf(() => Raise(form, "button_rpcOn_Click"), DialogResult.Yes));
+                    MessageOf(() => Raise(form, "button_blockcj_Click"), DialogResult.Yes);
+                    Raise(form, "button_rpcstat_Click");
+                    Assert.Equal(new[] { "1", "1", "3", "1" }, new[] { "runstate", "runcmd", "cjcmd", "gtnum" }.Select(n => Get<TextBox>(form, "textBox_" + n).Text));
 
-                    Rtu.Raise(form, "button_blockread_Click");
-                    Assert.Equal(new[] { "200", "3.000", "12.00", "正常数据", "100" }, new[] { "num", "cch", "circle", "mode", "upnum" }.Select(n => Rtu.Get<TextBox>(form, "textBox_" + n).Text));
+                    Raise(form, "button_blockread_Click");
+                    Assert.Equal(new[] { "200", "3.000", "12.00", "正常数据", "100" }, new[] { "num", "cch", "circle", "mode", "upnum" }.Select(n => Get<TextBox>(form, "textBox_" + n).Text));
                     foreach (var c in new[] { "chart_gtu", "chart_dltu", "chart_gltu" })
-                        Assert.Equal(202, Rtu.Get<Chart>(form, c).Series.Sum(s => s.Points.Count));
-                    Assert.Equal(3.0, Rtu.Get<Chart>(form, "chart_gtu").Series.Max(s => s.Points.Max(p => p.XValue)), 3);
+                        Assert.Equal(202, Get<Chart>(form, c).Series.Sum(s => s.Points.Count));
+                    Assert.Equal(3.0, Get<Chart>(form, "chart_gtu").Series.Max(s => s.Points.Max(p => p.XValue)), 3);
 
                     string title = null;
-                    Rtu.Dialogs(() => Rtu.Raise(form, "chart_gtu_DoubleClick"), f => { title = f.Text; f.Close(); });
+                    Assert.True(WithDialog<Form>(() => Raise(form, "chart_gtu_DoubleClick"), f => { title = f.Text; f.Close(); }));
                     Assert.Equal("功图相关曲线", title);
 
-                    Assert.Equal("3.5h", Rtu.Get<TextBox>(form, "textBox_dayruntime").Text);
-                    Rtu.Answer(DialogResult.Yes, () => Rtu.Raise(form, "button_clearRT_Click"));
-                    Rtu.Raise(form, "button_rpcstat_Click");
-                    Assert.Equal("0h", Rtu.Get<TextBox>(form, "textBox_dayruntime").Text);
+                    Assert.Equal("3.5h", Get<TextBox>(form, "textBox_dayruntime").Text);
+                    MessageOf(() => Raise(form, "button_clearRT_Click"), DialogResult.Yes);
+                    Raise(form, "button_rpcstat_Click");
+                    Assert.Equal("0h", Get<TextBox>(form, "textBox_dayruntime").Text);
 
-                    Rtu.Answer(DialogResult.No, () => Rtu.Raise(form, "button_rpcOff_Click"));
-                    Rtu.Raise(form, "button_rpcstat_Click");
-                    Assert.Equal("1", Rtu.Get<TextBox>(form, "textBox_runstate").Text);
-                    Rtu.Answer(DialogResult.Yes, () => Rtu.Raise(form, "button_rpcOff_Click"));
-                    Rtu.Raise(form, "button_rpcstat_Click");
-                    Assert.Equal(new[] { "0", "2" }, new[] { "runstate", "runcmd" }.Select(n => Rtu.Get<TextBox>(form, "textBox_" + n).Text));
+                    MessageOf(() => Raise(form, "button_rpcOff_Click"), DialogResult.No);
+                    Raise(form, "button_rpcstat_Click");
+                    Assert.Equal("1", Get<TextBox>(form, "textBox_runstate").Text);
+                    MessageOf(() => Raise(form, "button_rpcOff_Click"), DialogResult.Yes);
+                    Raise(form, "button_rpcstat_Click");
+                    Assert.Equal(new[] { "0", "2" }, new[] { "runstate", "runcmd" }.Select(n => Get<TextBox>(form, "textBox_" + n).Text));
                 });
         }
 
@@ -162,30 +162,29 @@ namespace A11_RTU_Wireless.Tests
                     Rtu.ConnectUdp(form, "50");
                     Rtu.Select(form, "tabPage_io");
                     // The grids' double-clicks as the designer wires them (Mono raises no CellContentDoubleClick).
-                    var ai = Rtu.Get<DataGridView>(form, "dataGridView_ai");
+                    var ai = Get<DataGridView>(form, "dataGridView_ai");
                     Assert.Equal((ushort)43000, ai.Rows[0].Cells[2].Value);
                     Assert.Equal(65.614, (float)ai.Rows[1].Cells[2].Value, 3);
 
-                    Rtu.Dialogs(() => Rtu.Call(Rtu.Get<DataGridView>(form, "dataGridView_do"), "OnCellDoubleClick", new DataGridViewCellEventArgs(1, 0)), f =>
+                    Assert.True(WithDialog<Form>(() => Call(Get<DataGridView>(form, "dataGridView_do"), "OnCellDoubleClick", new DataGridViewCellEventArgs(1, 0)), f =>
                     {
-                        Rtu.Get<ComboBox>(f, "comboBox_chl").SelectedIndex = 3;
-                        Rtu.Get<TextBox>(f, "textBox_value").Text = "1";
-                        Rtu.Raise(f, "button_ok_Click");
-                    });
-                    Rtu.Dialogs(() => Rtu.Call(Rtu.Get<DataGridView>(form, "dataGridView_ao"), "OnCellDoubleClick", new DataGridViewCellEventArgs(1, 0)), f =>
+                        Get<ComboBox>(f, "comboBox_chl").SelectedIndex = 3;
+                        Get<TextBox>(f, "textBox_value").Text = "1";
+                        Raise(f, "button_ok_Click");
+                    }));
+                    Assert.True(WithDialog<Form>(() => Call(Get<DataGridView>(form, "dataGridView_ao"), "OnCellDoubleClick", new DataGridViewCellEventArgs(1, 0)), f =>
                     {
-                        Rtu.Get<TextBox>(f, "textBox_value").Text = "32768";
-                        Rtu.Raise(f, "button_ok_Click");
-                    });
-                    Rtu.Dialogs(() => Rtu.Call(Rtu.Get<DataGridView>(form, "dataGridView_ao"), "OnCellDoubleClick", new DataGridViewCellEventArgs(2, 1)), f =>
+                        Get<TextBox>(f, "textBox_value").Text = "32768";
+                        Raise(f, "button_ok_Click");
+                    }));
+                    Assert.True(WithDialog<Form>(() => Call(Get<DataGridView>(form, "dataGridView_ao"), "OnCellDoubleClick", new DataGridViewCellEventArgs(2, 1)), f =>
                     {
-                        Rtu.Get<TextBox>(f, "textBox_value").Text = "25";
-                        Rtu.Raise(f, "button_ok_Click");
-                    });
-                    Rtu.Raise(form, "tabControl_info_SelectedIndexChanged");
-                    Assert.Equal((ushort)1, Rtu.Get<DataGridView>(form, "dataGridView_do").Rows[0].Cells[4].Value);
-                    Assert.Equal((ushort)1, Rtu.Get<DataGridView>(form, "dataGridView_di").Rows[0].Cells[4].Value);
-                    var ao = Rtu.Get<DataGridView>(form, "dataGridView_ao");
+                        Get<TextBox>(f, "textBox_value").Text = "25";
+                        Raise(f, "button_ok_Click");
+                    }));
+                    Raise(form, "tabControl_info_SelectedIndexChanged");
+                    Assert.Equal((ushort)1, Get<DataGridView>(form, "dataGridView_do").Rows[0].Cells[4].Value);
+                    var ao = Get<DataGridView>(form, "dataGridView_ao");
                     Assert.Equal(50.0, (float)ao.Rows[1].Cells[1].Value, 2);
                     Assert.Equal(25.0, (float)ao.Rows[1].Cells[2].Value, 2);
                     Assert.Equal((ushort)16384, ao.Rows[0].Cells[2].Value);
@@ -199,22 +198,22 @@ namespace A11_RTU_Wireless.Tests
                 Rtu.OnForm(form =>
                 {
                     Rtu.ConnectUdp(form, "50");
-                    var text = Rtu.Get<RichTextBox>(form, "richTextBox");
+                    var text = Get<RichTextBox>(form, "richTextBox");
                     Rtu.Select(form, "tabPage_yb");
                     Assert.True(Rtu.WaitFor(() => text.Text.Contains("ZIGBEE0 meter 1A02")), text.Text);
                     Rtu.Select(form, "tabPage_mt");
                     Assert.DoesNotContain("DEBUG", text.Text);
 
-                    Rtu.Call(form, "toolStripMenuItem_mt_Click", Rtu.Get<ToolStripMenuItem>(form, "toolStripMenuItem_mtDebug"), EventArgs.Empty);
-                    Rtu.Raise(form, "button_rpcstat_Click");
+                    Call(form, "toolStripMenuItem_mt_Click", Get<ToolStripMenuItem>(form, "toolStripMenuItem_mtDebug"), EventArgs.Empty);
+                    Raise(form, "button_rpcstat_Click");
                     Assert.True(Rtu.WaitFor(() => text.Text.Contains("DEBUG type 0x02 group 1")), text.Text);
 
                     var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
-                    Rtu.Dialogs(() => Rtu.Raise(form, "toolStripMenuItem_mtSave_Click"), f => Rtu.ChooseFile(f, file));
+                    Assert.True(WithDialog<Form>(() => Raise(form, "toolStripMenuItem_mtSave_Click"), f => Rtu.ChooseFile(f, file)));
                     Assert.Equal(text.Text, File.ReadAllText(file));
                     File.Delete(file);
 
-                    Rtu.Raise(form, "toolStripMenuItem_mtClear_Click");
+                    Raise(form, "toolStripMenuItem_mtClear_Click");
                     Assert.Equal("", text.Text);
                 });
         }
@@ -227,24 +226,24 @@ namespace A11_RTU_Wireless.Tests
                 {
                     Rtu.ConnectUdp(form, "50");
                     Rtu.Select(form, "tabPage_io");
-                    Rtu.Get<System.Windows.Forms.Timer>(form, "timer").Stop();
-                    Rtu.Get<TextBox>(form, "textBox_scan").Text = "2";
-                    var cell = Rtu.Get<DataGridView>(form, "dataGridView_do").Rows[0].Cells[2];
+                    Get<System.Windows.Forms.Timer>(form, "timer").Stop();
+                    Get<TextBox>(form, "textBox_scan").Text = "2";
+                    var cell = Get<DataGridView>(form, "dataGridView_do").Rows[0].Cells[2];
                     var seen = new List<object>();
                     var other = rtu.Link();
                     for (var tick = 0; tick <= 5; tick++)
                     {
                         new RTUIOInterface().do_write(other, 1, (byte)(tick + 1));
-                        Rtu.Raise(form, "timer_Tick");
+                        Raise(form, "timer_Tick");
                         seen.Add(cell.Value);
                     }
-                    Assert.Equal("5", Rtu.Get<TextBox>(form, "textBox_scan").Text);
+                    Assert.Equal("5", Get<TextBox>(form, "textBox_scan").Text);
                     Assert.Equal(new object[] { (ushort)1, (ushort)1, (ushort)1, (ushort)1, (ushort)1, (ushort)6 }, seen);
                 });
         }
     }
 
-    /// <summary>What the RTU tests share: the stand-in on its links, the form on an STA thread, modal dialogs.</summary>
+    /// <summary>What the RTU tests share besides ShellHarness: the stand-in on its links, the form with its timers stopped after.</summary>
     internal static class Rtu
     {
         public const string Line = "/dev/ttyS98";
@@ -304,56 +303,16 @@ namespace A11_RTU_Wireless.Tests
             });
         }
 
-        /// <summary>A dialog's test on an STA thread, with the shell's start folder set.</summary>
-        public static void OnUi(Action body)
-        {
-            ShellHarness.OnSta(body);
-        }
-
         /// <summary>The Connect dialog from the menu: UDP to 127.0.0.1 with this delay.</summary>
         public static void ConnectUdp(Form1 form, string delay)
         {
-            Dialogs(() => Raise(form, "toolStripMenuItem_connect_Click"), f =>
+            Assert.True(WithDialog<Form>(() => Raise(form, "toolStripMenuItem_connect_Click"), f =>
             {
                 Get<ComboBox>(f, "comboBox_type").SelectedItem = "UDP/IP连接";
                 Get<Control>(f, "ipBox").Text = "127.0.0.1";
                 Get<TextBox>(f, "textBox_timedelay").Text = delay;
                 Raise(f, "button_open_Click");
-            });
-        }
-
-        /// <summary>Runs trigger; each step acts on the next dialog that opens meanwhile (in its modal loop).</summary>
-        public static void Dialogs(Action trigger, params Action<Form>[] steps)
-        {
-            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            var queue = new Queue<Action<Form>>(steps);
-            Exception error = null;
-            var timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                var f = Application.OpenForms.Cast<Form>().LastOrDefault(x => !seen.Contains(x) && x.Visible);
-                if (f == null || queue.Count == 0) return;
-                seen.Add(f);
-                try { queue.Dequeue()(f); }
-                catch (Exception x) { error = error ?? (x is TargetInvocationException ? x.InnerException : x); f.Close(); }
-            };
-            timer.Start();
-            try { trigger(); }
-            finally { timer.Dispose(); }
-            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
-            Assert.Empty(queue);
-        }
-
-        /// <summary>Answers the message box that trigger shows and gives back its text.</summary>
-        public static string Answer(DialogResult answer, Action trigger)
-        {
-            string text = null;
-            Dialogs(trigger, box =>
-            {
-                text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-                box.DialogResult = answer;
-            });
-            return text;
+            }));
         }
 
         /// <summary>Picks a file in Mono's file dialog and presses its OK button.</summary>
@@ -388,30 +347,6 @@ namespace A11_RTU_Wireless.Tests
                 Thread.Sleep(20);
             }
             return done();
-        }
-
-        public static T Get<T>(object o, string name)
-        {
-            for (var t = o.GetType(); ; t = t.BaseType)
-            {
-                var f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
-                if (f != null) return (T)f.GetValue(o);
-            }
-        }
-
-        public static void Set(object o, string name, object value)
-        {
-            o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(o, value);
-        }
-
-        public static object Call(object o, string method, params object[] args)
-        {
-            return o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(o, args);
-        }
-
-        public static void Raise(object o, string handler)
-        {
-            Call(o, handler, null, EventArgs.Empty);
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -86,7 +87,12 @@ namespace A11_RTU_Wireless.Tests
 
         private static FieldInfo Field(object o, string name)
         {
-            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
+            for (var t = o.GetType(); t != null; t = t.BaseType)
+            {
+                var f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
+                if (f != null) return f;
+            }
+            return null;
         }
 
         public static object Call(object o, string method, params object[] args)
@@ -101,34 +107,42 @@ namespace A11_RTU_Wireless.Tests
         }
 
         /// <summary>
-        /// Runs trigger, which shows a modal T; act gets it once it is up (to read it, fill it, press
-        /// its buttons or close it). Returns whether a T was seen.
+        /// Runs trigger, which shows modal T's one after another; each step gets the next one once it
+        /// is up (to read it, fill it, press its buttons or close it). Returns whether every step ran;
+        /// a step's failure is thrown here.
         /// </summary>
-        public static bool WithDialog<T>(Action trigger, Action<T> act) where T : Form
+        public static bool WithDialog<T>(Action trigger, params Action<T>[] steps) where T : Form
         {
-            bool seen = false;
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            int next = 0;
+            Exception error = null;
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                var dialog = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible && f.Modal);
-                if (dialog == null || seen) return;
-                seen = true;
-                timer.Stop();
-                try { act(dialog); }
+                var dialog = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible && f.Modal && !seen.Contains(f));
+                if (dialog == null || next == steps.Length) return;
+                seen.Add(dialog);
+                try { steps[next++](dialog); }
+                catch (Exception x) { error = error ?? (x is TargetInvocationException ? x.InnerException : x); }
                 finally { if (!dialog.IsDisposed && dialog.Visible) dialog.Close(); }
             };
             timer.Start();
             try { trigger(); }
             finally { timer.Stop(); timer.Dispose(); }
-            return seen;
+            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+            return next == steps.Length;
         }
 
-        /// <summary>Runs trigger and answers the MessageBox it shows; gives back the box's text.</summary>
-        public static string MessageOf(Action trigger)
+        /// <summary>Runs trigger and answers the MessageBox it shows (closes it, or presses answer);
+        /// gives back the box's text.</summary>
+        public static string MessageOf(Action trigger, DialogResult answer = DialogResult.None)
         {
             string shown = null;
             WithDialog<Form>(trigger, box =>
-                shown = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box));
+            {
+                shown = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box);
+                box.DialogResult = answer;
+            });
             return shown;
         }
 

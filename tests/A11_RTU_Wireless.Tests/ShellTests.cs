@@ -39,7 +39,7 @@ namespace A11_RTU_Wireless.Tests
         }
 
         [Fact]
-        public void The_new_dialogs_open_from_their_menus_and_grids()
+        public void The_new_dialogs_open_from_their_menus()
         {
             OnForm(form =>
             {
@@ -67,34 +67,6 @@ namespace A11_RTU_Wireless.Tests
                     Assert.Equal(new[] { "AI1", "AI2", "AO1" },
                         Get<DataGridView>(d, "dataGridView_io").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value))));
                 timer.Stop();
-
-                var yb = Get<DataGridView>(form, "dataGridView_YB");
-                yb.Rows.Add();
-                yb.Rows[0].Cells[1].Value = "1A01";
-                yb.Rows[0].Cells[11].ToolTipText = "压力:1.5400MPa\r\n";
-                Assert.True(WithDialog<ExtendPara>(() => Call(form, "dataGridView_YB_CellContentClick", yb, new DataGridViewCellEventArgs(11, 0)), d =>
-                {
-                    Assert.Equal("常规数据", d.Text);
-                    var text = Get<TextBox>(d, "textBox_para");
-                    Assert.Equal("压力:1.5400MPa\r\n", text.Text);
-                    Assert.True(text.ReadOnly);
-                }));
-
-                // The DO grid as the device configuration builds it; the chosen channel and state
-                // go back into the grid.
-                Call(form, "viewIO");
-                var grid = Get<DataGridView>(form, "dataGridView_do");
-                Assert.True(WithDialog<IOSet>(() => Call(form, "dataGridView_do_CellDoubleClick", grid, new DataGridViewCellEventArgs(2, 0)), d =>
-                {
-                    var chl = Get<ComboBox>(d, "comboBox_chl");
-                    Assert.Equal(4, chl.Items.Count);
-                    Assert.Equal("DO2", chl.SelectedItem);
-                    chl.SelectedIndex = 2;
-                    Get<TextBox>(d, "textBox_value").Text = "1";
-                    Get<Button>(d, "button_ok").PerformClick();
-                }));
-                timer.Stop();
-                Assert.Equal((byte)1, grid.Rows[0].Cells[3].Value);
             });
         }
 

@@ -778,6 +778,7 @@ namespace New_download
         private void toolStripMenuItem_ndir_Click(object sender, EventArgs e)
         {
             TreeNode tmptreeNode = treeView.SelectedNode.Nodes.Add("新建文件夹");
+            tmptreeNode.ImageIndex = tmptreeNode.SelectedImageIndex = 0;//a folder, as update() marks them
             treeView.LabelEdit = true;
             tmptreeNode.BeginEdit();
             treeView.SelectedNode = tmptreeNode;
@@ -835,7 +836,7 @@ namespace New_download
 
                 if (ldTask.createNewDir(comm, path) != 0)
                 {
-                    treeView.Nodes.Remove(e.Node);
+                    e.Node.Remove();
                 }
             }
         }

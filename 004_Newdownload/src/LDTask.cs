@@ -167,8 +167,15 @@ namespace New_download
             return ack(ok, head);
         }
 
+        /// <summary>
+        /// A missing name (a cancelled label edit) is refused like a name the board refuses.
+        /// </summary>
         public int createNewDir(Comm comm, string path)
         {
+            if (path == null)
+            {
+                return 1;
+            }
             bool ok = exchange(comm, CMD_NDIR, TYPE_OK, 0, path, out UPDATE_HEAD head, out byte[] data);
             return ack(ok, head);
         }

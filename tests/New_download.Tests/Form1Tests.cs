@@ -161,7 +161,7 @@ namespace New_download.Tests
         }
 
         [Fact]
-        public void New_folder_is_made_with_the_name_typed()
+        public void New_folder_is_made_with_the_name_typed_deletes_at_once_and_a_cancelled_name_leaves_nothing()
         {
             Ui.Run(Launch, ui =>
             {
@@ -174,6 +174,20 @@ namespace New_download.Tests
                 Application.DoEvents();
                 Assert.True(Directory.Exists(Path.Combine(ui.Mnt, "app/data")));
                 Assert.Equal("data", tree.SelectedNode.Text);
+                ui.Raise("toolStripMenuItem_del_Click");
+                Assert.False(Directory.Exists(Path.Combine(ui.Mnt, "app/data")));
+
+                foreach (string parent in new[] { "", "app" })
+                {
+                    ui.Select(parent);
+                    ui.Raise("toolStripMenuItem_ndir_Click");
+                    Ui.On(tree.Controls.Cast<Control>().Single(c => c is TextBox), "OnKeyDown", new KeyEventArgs(Keys.Escape));
+                    Application.DoEvents();
+                    Assert.Equal(new[] { "app", "log" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+                    Assert.Equal(new[] { "cfg", "demo.bin", "tool.bin" }, ui.Select("app").Nodes.Cast<TreeNode>().Select(n => n.Text));
+                }
+                Assert.Equal(3, Directory.GetDirectories(ui.Mnt, "*", SearchOption.AllDirectories).Length);
+                Assert.False(ui.Form.IsDisposed);
             });
         }
 

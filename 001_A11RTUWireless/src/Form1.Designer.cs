@@ -448,6 +448,7 @@ namespace A11_RTU_Wireless
             this.Column4.ReadOnly = true;
             this.Column4.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.Column4.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.Column4.Width = 150;
             // 
             // Column14
             // 
@@ -518,6 +519,7 @@ namespace A11_RTU_Wireless
             this.Column12.HeaderText = "常规数据";
             this.Column12.Name = "Column12";
             this.Column12.Text = "";
+            this.Column12.Width = 80;
             // 
             // Column13
             // 
@@ -526,6 +528,7 @@ namespace A11_RTU_Wireless
             this.Column13.Name = "Column13";
             this.Column13.ReadOnly = true;
             this.Column13.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.Column13.Width = 80;
             // 
             // tabPage_block
             // 

@@ -1516,6 +1516,9 @@ namespace A11_RTU_Wireless
         private void pluginStripMenuItem_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem menuItem = (ToolStripMenuItem)sender;
+            // The clicked menu is already closed: let it go (unmapped, mouse released) before the
+            // wait below, or under Mono the launched program gets no mouse clicks.
+            Application.DoEvents();
             PlugItem plugItem = menuItem.Tag as PlugItem;
             String para = String.Empty;
             String station = String.Empty;

@@ -97,6 +97,8 @@ namespace A11_RTU_Wireless.Tests
                     Assert.Equal(2, grid.RowCount);
                     Assert.Equal(new object[] { "1A01", "厂家一", "无线压力变送器" }, new[] { 1, 2, 3 }.Select(c => grid.Rows[0].Cells[c].Value));
                     Assert.Equal("无线温度变送器", grid.Rows[1].Cells[3].Value);
+                    // The type and the two button columns are wide enough to read (Mono shrank them to a few pixels).
+                    Assert.All(new[] { 3, 11, 12 }, c => Assert.True(grid.Columns[c].Width >= TextRenderer.MeasureText(grid.Columns[c].HeaderText, grid.Font).Width));
 
                     string title = null, text = null;
                     Action<Form> read = f => { title = f.Text; text = Get<TextBox>(f, "textBox_para").Text; f.Close(); };

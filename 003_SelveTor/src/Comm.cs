@@ -193,6 +193,11 @@ namespace SelveTor
                 else if (type == 2) //TCP 读取数据
                 {
                     r = netStream.Read(temp_data, 0, temp_data.Length);
+                    if (r == 0) //对方已关闭连接
+                    {
+                        data = null;
+                        return -1;
+                    }
                     data = new byte[r];
                     Array.Copy(temp_data, 0, data, 0, r);
                 }
@@ -330,10 +335,9 @@ namespace SelveTor
                            new AsyncCallback(CallBackMethod), tcpClient);
                     Thread.Sleep(50);
 
-                    // ReceiveTimeout doubles as the connect timeout. At its default of 0 the wait
-                    // returns at once, so a connect not finished within the 50 ms sleep counts as
-                    // failed.
-                    if (TimeoutObject.WaitOne(tcpClient.ReceiveTimeout, false))
+                    // ReceiveTimeout doubles as the connect timeout; at its default of 0 there is
+                    // no timeout, as for a receive.
+                    if (TimeoutObject.WaitOne(tcpClient.ReceiveTimeout == 0 ? Timeout.Infinite : tcpClient.ReceiveTimeout, false))
                     {
                         if (IsConnectionSuccessful)
                             netStream = tcpClient.GetStream();
@@ -385,7 +389,7 @@ namespace SelveTor
                             new AsyncCallback(CallBackMethod), tcpClient);
                     Thread.Sleep(50);
 
-                    if (TimeoutObject.WaitOne(tcpClient.ReceiveTimeout, false))
+                    if (TimeoutObject.WaitOne(tcpClient.ReceiveTimeout == 0 ? Timeout.Infinite : tcpClient.ReceiveTimeout, false))
                     {
                         if (IsConnectionSuccessful)
                             netStream = tcpClient.GetStream();

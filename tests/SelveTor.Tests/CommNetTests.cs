@@ -2,6 +2,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using SelveTor;
 using Xunit;
 
@@ -95,6 +96,56 @@ namespace SelveTor.Tests
             Assert.Equal(0, comm.Send(new byte[] { 1 }, 1));
             Assert.False(comm.ConnectComm("127.0.0.1", port));
             Assert.False(comm.IsConnect());
+        }
+
+        [Fact]
+        public void Tcp_connect_with_the_default_receive_timeout_waits_for_a_slow_connect()
+        {
+            // A backlog of 0 holds one connection: with it taken, the next SYN is dropped and
+            // sent again after about a second, once the held connection has been accepted.
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start(0);
+            try
+            {
+                var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+                using (var held = new TcpClient())
+                {
+                    held.Connect(IPAddress.Loopback, port);
+                    var accept = Task.Run(() => { Thread.Sleep(300); return listener.AcceptTcpClient(); });
+
+                    var comm = new Comm(new TcpClient());
+                    Assert.True(comm.ConnectComm("127.0.0.1", port));
+                    Assert.True(comm.IsConnect());
+                    accept.Result.Close();
+                    comm.CloseComm();
+                }
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
+
+        [Fact]
+        public void Tcp_receive_after_the_peer_closed_gives_minus_1()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            try
+            {
+                var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+                var comm = new Comm(new TcpClient { ReceiveTimeout = 2000 });
+                Assert.True(comm.ConnectComm("127.0.0.1", port));
+                listener.AcceptTcpClient().Close();
+
+                Assert.Equal(-1, comm.Receive(out var data));
+                Assert.Null(data);
+                comm.CloseComm();
+            }
+            finally
+            {
+                listener.Stop();
+            }
         }
 
         private static int WaitReceive(Comm comm, out byte[] data)

@@ -113,9 +113,8 @@ namespace SelveTor
                     }
                     while (CRC.CRC16(temp_buf, (ushort)receive) != 0 && r_count < 5);
 
-                    // Five reads without a valid CRC count as failure. A frame that turns valid
-                    // exactly on the fifth read is also rejected here.
-                    if (r_count >= 5)
+                    // Five reads without a valid CRC count as failure.
+                    if (CRC.CRC16(temp_buf, (ushort)receive) != 0)
                     {
                         rx_buf = null;
                         return 0;
@@ -249,16 +248,14 @@ namespace SelveTor
                 }
                 else if (type == 2)
                 {
-                    if (tcpClient.Connected) //如果网口连接着则关闭
-                    {
-                        netStream.Close();
-                        tcpClient.Close();
-                    }
+                    // Closed also after the peer dropped the link or the connect failed.
+                    if (netStream != null) netStream.Close();
+                    tcpClient.Close();
                     r = true;
                 }
                 else if (type == 3)
                 {
-                    if (isConnect) udpClient.Close();
+                    udpClient.Close();
                     r = true;
                 }
                 else r = false;
@@ -276,13 +273,12 @@ namespace SelveTor
 
         #region //连接设备
         /// <summary>
-        /// These fields are static, so all Comm instances share one connect timeout signal and
-        /// result; concurrent TCP connects from two instances would mix them.
+        /// Each Comm has its own connect timeout signal and result.
         /// </summary>
-        private static readonly ManualResetEvent TimeoutObject = new ManualResetEvent(false);
-        private static bool IsConnectionSuccessful = false;
-        private static Exception socketexception;
-        private static void CallBackMethod(IAsyncResult asyncresult)
+        private readonly ManualResetEvent TimeoutObject = new ManualResetEvent(false);
+        private bool IsConnectionSuccessful = false;
+        private Exception socketexception;
+        private void CallBackMethod(IAsyncResult asyncresult)
         {
             try
             {
@@ -344,7 +340,12 @@ namespace SelveTor
 
                         r = IsConnectionSuccessful;
                     }
-                    else r = false;
+                    else
+                    {
+                        // Timed out: the connect still pending is dropped with its socket.
+                        tcpClient.Close();
+                        r = false;
+                    }
                 }
                 else if (type == 3)
                 {
@@ -396,7 +397,12 @@ namespace SelveTor
 
                         r = IsConnectionSuccessful;
                     }
-                    else r = false;
+                    else
+                    {
+                        // Timed out: the connect still pending is dropped with its socket.
+                        tcpClient.Close();
+                        r = false;
+                    }
                 }
                 else if (type == 3)
                 {

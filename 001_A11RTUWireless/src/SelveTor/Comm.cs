@@ -12,12 +12,11 @@ namespace SelveTor
     public class Comm
     {
         /// <summary>
-        /// These three are static, so every Comm instance shares one connect result, one error and
-        /// one wait handle.
+        /// Each Comm has its own connect result, error and wait handle.
         /// </summary>
-        private static Boolean IsConnectionSuccessful = false;
-        private static Exception socketexception;
-        private static ManualResetEvent TimeoutObject = new ManualResetEvent(false);
+        private Boolean IsConnectionSuccessful = false;
+        private Exception socketexception;
+        private ManualResetEvent TimeoutObject = new ManualResetEvent(false);
 
         private SerialPort serialPort;
         private NetworkStream netStream;
@@ -129,8 +128,8 @@ namespace SelveTor
 
 
 
-                    // Hitting the read limit returns 0 with rx_buf null.
-                    if (n >= 5)
+                    // Five reads without a valid CRC return 0 with rx_buf null.
+                    if (CRC.CRC16(_rx_buf, (ushort)(len)) != 0)
                     {
                         rx_buf = null;
                         return 0;
@@ -218,8 +217,12 @@ namespace SelveTor
                 else if (type == 2)
                 {                   
                     ret = netStream.Read(Rbuff, 0, Rbuff.Length);  
-                    // A Read of 0 bytes on TCP means the peer closed, and it comes back as an
-                    // empty array.
+                    // A Read of 0 bytes on TCP means the peer closed: a receive error.
+                    if (ret == 0)
+                    {
+                        data = null;
+                        return -1;
+                    }
                     data=new byte[ret];
                     Array.Copy(Rbuff,0,data,0,ret);
                 }
@@ -272,20 +275,17 @@ namespace SelveTor
                 }
                 else if (type == 2)
                 {
-                    if (tcpClient.Connected)
+                    // Closed also after the peer dropped the link or the connect failed.
+                    if (netStream != null)
                     {
                         netStream.Close();
-                        tcpClient.Close();
                     }
+                    tcpClient.Close();
                     ret = true;
                 }
                 else if (type == 3)
                 {
-                    // Only closes a client that a successful ConnectComm marked connected.
-                    if (isConnect)
-                    {
-                        udpClient.Close();
-                    }
+                    udpClient.Close();
                     ret=true;
                 }
             }
@@ -301,7 +301,7 @@ namespace SelveTor
         
 
         //连接函数调用的异步回掉函数
-        private static void CallBackMethod(IAsyncResult asyncresult)
+        private void CallBackMethod(IAsyncResult asyncresult)
         {           
             try
             {
@@ -349,14 +349,16 @@ namespace SelveTor
                 }
                 else if (type == 2)
                 {
+                    TimeoutObject.Reset();
+                    IsConnectionSuccessful = false;
                     tcpClient.BeginConnect(IPAddress.Parse(_ip),
                                    _port,
                                    new AsyncCallback(CallBackMethod),
                                    tcpClient);
                     System.Threading.Thread.Sleep(50);
-                    // Waits ReceiveTimeout ms. At its default of 0 it does not wait, so only the
-                    // 50 ms sleep gives the connect time to finish. A timeout leaves ret false.
-                    if (TimeoutObject.WaitOne(tcpClient.ReceiveTimeout, false))
+                    // Waits ReceiveTimeout ms; at its default of 0 there is no timeout, as for a
+                    // receive. A timeout leaves ret false.
+                    if (TimeoutObject.WaitOne(tcpClient.ReceiveTimeout == 0 ? Timeout.Infinite : tcpClient.ReceiveTimeout, false))
                     {                                                 
                         if (IsConnectionSuccessful)
                         {
@@ -364,6 +366,11 @@ namespace SelveTor
                         }
 
                         ret=IsConnectionSuccessful;                       
+                    }
+                    else
+                    {
+                        // Timed out: the connect still pending is dropped with its socket.
+                        tcpClient.Close();
                     }
                 }
                 else if (type == 3)
@@ -405,12 +412,14 @@ namespace SelveTor
                 {
                     _ip = ip;
                     _port = port;
+                    TimeoutObject.Reset();
+                    IsConnectionSuccessful = false;
                     tcpClient.BeginConnect(IPAddress.Parse(_ip),
                                    _port,
                                    new AsyncCallback(CallBackMethod),
                                    tcpClient);
                     System.Threading.Thread.Sleep(50);
-                    if (TimeoutObject.WaitOne(tcpClient.ReceiveTimeout, false))
+                    if (TimeoutObject.WaitOne(tcpClient.ReceiveTimeout == 0 ? Timeout.Infinite : tcpClient.ReceiveTimeout, false))
                     {
                             
                         if (IsConnectionSuccessful)
@@ -419,6 +428,11 @@ namespace SelveTor
                         }
                         ret = IsConnectionSuccessful;
                         
+                    }
+                    else
+                    {
+                        // Timed out: the connect still pending is dropped with its socket.
+                        tcpClient.Close();
                     }
                 }
                 else if (type == 3)

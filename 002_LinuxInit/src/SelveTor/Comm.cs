@@ -124,7 +124,7 @@ namespace SelveTor
                     } while (CRC.CRC16(tempBuf, (ushort)iCount) != 0 && cnt < 5);
 
                     // A frame whose CRC still fails after 5 reads is dropped whole.
-                    if (cnt >= 5)
+                    if (CRC.CRC16(tempBuf, (ushort)iCount) != 0)
                     {
                         rx_buf = null;
                         return 0;
@@ -163,6 +163,12 @@ namespace SelveTor
                 else if (type == 2)
                 {
                     len = netStream.Read(temp_buffer, 0, temp_buffer.Length);
+                    // 0 bytes means the peer closed the connection: a receive error.
+                    if (len == 0)
+                    {
+                        data = null;
+                        return -1;
+                    }
                     data = new byte[len];
                     Array.Copy(temp_buffer, 0, data, 0, len);
                 }
@@ -244,19 +250,17 @@ namespace SelveTor
                 }
                 else if (type == 2)
                 {
-                    if (tcpClient.Connected)
+                    // Closed also after the peer dropped the link or the connect failed.
+                    if (netStream != null)
                     {
                         netStream.Close();
-                        tcpClient.Close();
                     }
+                    tcpClient.Close();
                     result = true;
                 }
                 else if (type == 3)
                 {
-                    if (isConnect)
-                    {
-                        udpClient.Close();
-                    }
+                    udpClient.Close();
                     result = true;
                 }
             }
@@ -271,15 +275,14 @@ namespace SelveTor
         }
 
         //连接TCP/IP设备
-        private static System.Exception socketexception;
+        private System.Exception socketexception;
         /// <summary>
-        /// These fields are static, so every Comm instance shares one connect result and one wait
-        /// handle.
+        /// Each Comm has its own connect result and wait handle.
         /// </summary>
-        private static bool IsConnectionSuccessful = false;
-        private static ManualResetEvent TimeoutObject = new ManualResetEvent(false);
+        private bool IsConnectionSuccessful = false;
+        private ManualResetEvent TimeoutObject = new ManualResetEvent(false);
         
-        private static void CallBackMethod(IAsyncResult asyncresult)
+        private void CallBackMethod(IAsyncResult asyncresult)
         {
             try
             {
@@ -325,18 +328,26 @@ namespace SelveTor
                 else if (type == 2)
                 {
                     // This overload reuses _ip and _port, which only ConnectComm(ip, port) sets.
+                    TimeoutObject.Reset();
+                    IsConnectionSuccessful = false;
                     tcpClient.BeginConnect(System.Net.IPAddress.Parse(_ip), _port, new AsyncCallback(CallBackMethod), tcpClient);
 
-                    // The wait is bounded by ReceiveTimeout. A result of false means either a
-                    // timeout or a failed EndConnect.
+                    // The wait is bounded by ReceiveTimeout, and unbounded at its default of 0 as
+                    // for a receive. A result of false means either a timeout or a failed
+                    // EndConnect.
                     System.Threading.Thread.Sleep(50);
-                    if (TimeoutObject.WaitOne(tcpClient.ReceiveTimeout, false))
+                    if (TimeoutObject.WaitOne(tcpClient.ReceiveTimeout == 0 ? Timeout.Infinite : tcpClient.ReceiveTimeout, false))
                     {
                         if (IsConnectionSuccessful)
                         {
                             netStream = tcpClient.GetStream();
                         }
                         result = IsConnectionSuccessful;
+                    }
+                    else
+                    {
+                        // Timed out: the connect still pending is dropped with its socket.
+                        tcpClient.Close();
                     }
                 }
                 else if (type == 3)
@@ -368,15 +379,22 @@ namespace SelveTor
                 {
                     _ip = ip;
                     _port = port;
+                    TimeoutObject.Reset();
+                    IsConnectionSuccessful = false;
                     tcpClient.BeginConnect(System.Net.IPAddress.Parse(_ip), _port, new AsyncCallback(CallBackMethod), tcpClient);
                     System.Threading.Thread.Sleep(50);
-                    if (TimeoutObject.WaitOne(tcpClient.ReceiveTimeout, false))
+                    if (TimeoutObject.WaitOne(tcpClient.ReceiveTimeout == 0 ? Timeout.Infinite : tcpClient.ReceiveTimeout, false))
                     {
                         if (IsConnectionSuccessful)
                         {
                             netStream = tcpClient.GetStream();
                         }
                         result = IsConnectionSuccessful;
+                    }
+                    else
+                    {
+                        // Timed out: the connect still pending is dropped with its socket.
+                        tcpClient.Close();
                     }
                 }
                 else if (type == 3)

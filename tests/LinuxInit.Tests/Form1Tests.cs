@@ -106,6 +106,22 @@ namespace LinuxInit.Tests
         }
 
         [Fact]
+        public void Unchecking_the_connect_box_stops_the_receive_thread_and_rechecking_starts_it_again()
+        {
+            OnLoop(form =>
+            {
+                var text = Get<RichTextBox>(form, "richTextBox");
+                var receive = Get<Thread>(form, "threadReceive");
+                Get<CheckBox>(form, "checkBox_connect").Checked = false;
+                Assert.True(WaitFor(() => !receive.IsAlive));
+
+                var seen = Count(text, "handshake");
+                Get<CheckBox>(form, "checkBox_connect").Checked = true;
+                Assert.True(WaitFor(() => Count(text, "handshake") >= seen + 3), text.Text);
+            });
+        }
+
+        [Fact]
         public void Connect_box_with_the_port_closed_says_so_and_stays_unchecked()
         {
             OnForm(new string[0], form =>

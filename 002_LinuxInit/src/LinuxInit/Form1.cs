@@ -192,11 +192,14 @@ namespace LinuxInit
                 }
                 else
                 {
-                    // Unchecking the box stops only the send thread. The receive thread keeps
-                    // polling.
+                    // Unchecking the box stops both threads; checking it again starts both anew.
                     if (threadSend != null)
                     {
                         threadSend.Abort();   
+                    }
+                    if (threadReceive != null)
+                    {
+                        threadReceive.Abort();
                     }
                 }
             }

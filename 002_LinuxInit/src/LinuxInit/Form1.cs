@@ -25,8 +25,8 @@ namespace LinuxInit
         public Form1(string[] args)
         {
             InitializeComponent();
-            // When the command line set a port or title, the menu is hidden and the port opens at
-            // once, without the user picking one.
+            // When the command line set a port, the menu is hidden and the port opens at once,
+            // without the user picking one.
             if (setArg(args))
             {
                 menuStrip.Visible = false;
@@ -49,8 +49,8 @@ namespace LinuxInit
 
         /// <summary>
         /// Arguments are of the form "com=COM3" and "title=Text". The value starts at a fixed
-        /// offset after the key and its separator. Returns true only if a com or title argument was
-        /// seen, and false if any argument throws.
+        /// offset after the key and its separator. Returns true only if a com argument was seen,
+        /// and false if any argument throws.
         /// </summary>
         private bool setArg(string[] args)
         {
@@ -60,9 +60,9 @@ namespace LinuxInit
                 foreach (string arg in args)
                 {
                     string argData = string.Empty;
-                    // The check is Contains, not StartsWith, so any argument with "com" anywhere
-                    // in it is handled here. The text after any comma is ignored.
-                    if (arg.ToLower().Contains("com"))
+                    // The key is matched at the start of the argument. The text after any comma
+                    // is ignored.
+                    if (arg.ToLower().StartsWith("com"))
                     {
                         argData = arg.Substring(4);
                         string[] ipAndPort = argData.Split(',');
@@ -70,11 +70,10 @@ namespace LinuxInit
                         comboBox_com.Text = ipAndPort[0];
                         commandSet = true;
                     }
-                    else if (arg.ToLower().Contains("title"))
+                    else if (arg.ToLower().StartsWith("title"))
                     {
                         argData = arg.Substring(6);
                         Text = argData;
-                        commandSet = true;
                     }
                     else if (arg.Contains("MainID"))
                     {

@@ -610,10 +610,9 @@ namespace SU306_New
                 foreach (var item in  args)
                 {
                     string temp = String.Empty;
-                    // Matched case-insensitively anywhere in the argument and tested before
-                    // station and title. Any argument whose text contains "com" is therefore
-                    // parsed as port settings, and a malformed one ends in the catch.
-                    if (item.ToLower().Contains("com"))
+                    // Each key is matched at the start of the argument, com, station and title
+                    // case-insensitively. A malformed port argument ends in the catch.
+                    if (item.ToLower().StartsWith("com"))
                     {
                         // Skips "com" plus one separator character, e.g. "com=COM3,9600,8,NONE,1"
                         // gives "COM3,9600,8,NONE,1". At least five comma-separated fields are
@@ -641,7 +640,7 @@ namespace SU306_New
                             comboBox_stop.SelectedIndex = 1;
                         flag = true;
                     }
-                    else if (item.ToLower().Contains("station"))
+                    else if (item.ToLower().StartsWith("station"))
                     {
                         // Skips "station" plus one separator character, e.g. "station=5" gives
                         // "5".
@@ -649,7 +648,7 @@ namespace SU306_New
                         textBox_station.Text = temp;
                         flag = true;
                     }
-                    else if (item.ToLower().Contains("title"))
+                    else if (item.ToLower().StartsWith("title"))
                     {
                         // Skips "title" plus one separator character, and the rest becomes the
                         // window caption.
@@ -657,7 +656,7 @@ namespace SU306_New
                         this.Text = temp;
                         flag = true;
                     }
-                    else if (item.Contains("Zigbee"))
+                    else if (item.StartsWith("Zigbee"))
                     {
                         // Case-sensitive, unlike the com, station and title checks. It does not
                         // switch to the reduced form.

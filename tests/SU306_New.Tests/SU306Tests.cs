@@ -52,6 +52,17 @@ namespace SU306_New.Tests
         }
 
         [Fact]
+        public void ATitleOrIdContainingComIsNotTakenForThePort()
+        {
+            Ui(Args.Select(a => a.StartsWith("title=") ? "title=Company meter" : a.StartsWith("MainID=") ? "MainID=com.calnetix.su306" : a).ToArray(), f =>
+            {
+                Assert.False(F<MenuStrip>(f, "menuStrip").Visible);
+                Assert.True(F<SerialPort>(f, "serialPort").IsOpen);
+                Assert.Equal("Company meter", f.Text);
+            });
+        }
+
+        [Fact]
         public void OpensAndClosesThePort()
         {
             var shown = Ui(new string[0], f =>

@@ -350,17 +350,24 @@ namespace SU306_New
 			byte[] data = new byte[16];
 			// The energy poll is stopped so it does not use the serial port during this exchange.
 			timer1.Enabled = false;
-			int response_num;
+			int response_num = 0, result = -1;
 			// The value goes into the first two payload bytes in machine byte order, which is
-			// little-endian on x86. Convert.ToUInt16 accepts only 0 to 65535.
-			fixed (byte* pdata = data)
+			// little-endian on x86. Convert.ToUInt16 accepts only 0 to 65535; other text is
+			// caught and nothing is sent.
+			try
 			{
-				ushort* pdata2 = (ushort*)pdata;
-				*pdata2 = Convert.ToUInt16(dn_timeout.Text);
+				fixed (byte* pdata = data)
+				{
+					ushort* pdata2 = (ushort*)pdata;
+					*pdata2 = Convert.ToUInt16(dn_timeout.Text);
+				}
+				result=t.send_receive(serialPort, station, 0x81, 2, ref data, 2, out response_num);
 			}
-			int result=t.send_receive(serialPort, station, 0x81, 2, ref data, 2, out response_num);
-			// A send counts as failed when no response bytes came back or the call returned a
-			// negative result.
+			catch
+			{
+			}
+			// A send counts as failed when nothing was sent, no response bytes came back or the
+			// call returned a negative result.
 			if(response_num<=0|| result<0)
             {
 				MessageBox.Show("下载失败");

@@ -149,6 +149,18 @@ namespace SU306_New.Tests
         }
 
         [Fact]
+        public void AnEmptyMeasurementTimeReportsAFailedDownload()
+        {
+            var shown = Ui(new string[0], f =>
+            {
+                Open(f);
+                F<TextBox>(f, "dn_timeout").Text = "";
+                Click(f, "bt_dn_timeout_Click");
+            });
+            Assert.Equal(new[] { "下载失败" }, shown);
+        }
+
+        [Fact]
         public void WritesParametersAndReadsThemBack()
         {
             var values = new Dictionary<string, string>

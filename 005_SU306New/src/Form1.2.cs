@@ -112,18 +112,18 @@ namespace SU306_New
 				s1.ChartType = SeriesChartType.Spline;
 				foreach (short a1 in yPoints)
 				{
-					// Samples are stored as short and read back as ushort, so the raw unscaled
-					// register value is plotted.
-					ushort a = (ushort)a1;
+					// Samples are stored as short and plotted signed, as the raw unscaled register
+					// value, so a negative power stays below zero.
+					short a = a1;
 					s1.Points.AddY(a);
 					m = (m > a) ? a : m;
 				}
 				c.Series.Add(s1);
 				// The axis starts at -10 when the smallest value is 0, otherwise at 90% of it (a
-				// smallest value of 2000 gives 1800). With no points m stays 65535, which gives
-				// 58981.
+				// smallest value of 2000 gives 1800), or at 110% of a negative one (-100 gives
+				// -110). With no points m stays 65535, which gives 58981.
 				if (m == 0) m -= 10;
-				else m = (int)(m * 0.9);
+				else m = (int)(m * (m > 0 ? 0.9 : 1.1));
 				c.ChartAreas[0].AxisY.Minimum = m;
 			}
 			else

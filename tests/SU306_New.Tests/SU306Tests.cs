@@ -115,6 +115,22 @@ namespace SU306_New.Tests
         }
 
         [Fact]
+        public void DrawsANegativeActivePowerBelowZero()
+        {
+            Ui(new string[0], f =>
+            {
+                var qx = F<Dictionary<int, ArrayList>>(f, "qx");
+                qx[3].Add((short)-50);
+                F<ComboBox>(f, "comboBox_type").SelectedIndex = 3;
+                Open(f);
+                Assert.True(Until(() => qx[3].Count >= 2, 4000));
+                var chart = F<Chart>(f, "chart_dl");
+                Assert.Equal(-50, chart.Series[0].Points[0].YValues[0]);
+                Assert.True(chart.ChartAreas[0].AxisY.Minimum <= -50);
+            });
+        }
+
+        [Fact]
         public void PollsEnergyAndRestartsWithTheRefreshButton()
         {
             Ui(new string[0], f =>

@@ -843,6 +843,10 @@ namespace SU306_New
                 }
                 catch
                 {
+                    // A failure after Open, such as a non-numeric scan interval, closes the port
+                    // again, so the caption and the message agree.
+                    serialPort.Close();
+                    button_connect.Text = "打开";
                     timer.Enabled = false;
                     MessageBox.Show("串口打开失败");
                 }

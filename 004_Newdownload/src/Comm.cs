@@ -23,7 +23,14 @@ namespace New_download
             try
             {
                 // A len larger than data.Length throws, which is caught and reported as 0.
-                netStream.Write(data, 0, len);
+                if (type)
+                {
+                    serialPort.Write(data, 0, len);
+                }
+                else
+                {
+                    netStream.Write(data, 0, len);
+                }
                 result = 1;
             }
             catch
@@ -40,7 +47,7 @@ namespace New_download
                 data = new byte[1024];
                 // Read can fill fewer than 1024 bytes, so only the first result bytes are valid; 0
                 // means either the stream closed or the read failed.
-                result = netStream.Read(data, 0, data.Length);
+                result = type ? serialPort.Read(data, 0, data.Length) : netStream.Read(data, 0, data.Length);
             }
             catch
             {

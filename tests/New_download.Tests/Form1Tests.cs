@@ -118,6 +118,31 @@ namespace New_download.Tests
         }
 
         [Fact]
+        public void Comm_on_a_serial_port_sends_down_the_line()
+        {
+            Ui.Line((port, device) =>
+            {
+                Assert.Equal(1, new Comm(port).send(new byte[] { 7, 0, 0, 0, 0, 0, 0, 0 }, 8));
+                // A read of 256 goes straight to the pty: Mono's FileStream would buffer a smaller one.
+                byte[] got = new byte[256];
+                Assert.Equal(8, device.Read(got, 0, got.Length));
+                Assert.Equal(new byte[] { 7, 0, 0, 0, 0, 0, 0, 0 }, got.Take(8));
+            });
+        }
+
+        [Fact]
+        public void Comm_on_a_serial_port_receives_from_the_line()
+        {
+            Ui.Line((port, device) =>
+            {
+                device.Write(new byte[] { 3, 0, 0, 0, 0, 0, 0, 0 }, 0, 8);
+                device.Flush();
+                Assert.Equal(8, new Comm(port).receive(out byte[] data));
+                Assert.Equal(new byte[] { 3, 0, 0, 0, 0, 0, 0, 0 }, data.Take(8));
+            });
+        }
+
+        [Fact]
         public void Upload_saves_the_board_file_with_the_same_bytes()
         {
             Ui.Run(Launch, ui =>

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
+using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
@@ -52,6 +54,31 @@ namespace New_download.Tests
             Directory.Delete(ui.Mnt, true);
             Directory.Delete(ui.Local, true);
             failure?.Throw();
+        }
+
+        /// <summary>
+        /// Runs body with a serial port opened on a fresh pty line /dev/ttyS85 (socat) and the line's
+        /// device end /tmp/ttyS85.device, as a board's serial cable would join them.
+        /// </summary>
+        public static void Line(Action<SerialPort, FileStream> body)
+        {
+            Process socat = Process.Start(new ProcessStartInfo("socat",
+                "pty,raw,echo=0,link=/dev/ttyS85 pty,raw,echo=0,link=/tmp/ttyS85.device") { UseShellExecute = false });
+            try
+            {
+                for (int i = 0; i < 100 && !(File.Exists("/dev/ttyS85") && File.Exists("/tmp/ttyS85.device")); i++) Thread.Sleep(50);
+                using (FileStream device = new FileStream("/tmp/ttyS85.device", FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1))
+                using (SerialPort port = new SerialPort("/dev/ttyS85") { ReadTimeout = 2000 })
+                {
+                    port.Open();
+                    body(port, device);
+                }
+            }
+            finally
+            {
+                Process.Start("kill", "-TERM " + socat.Id).WaitForExit();
+                socat.WaitForExit(3000);
+            }
         }
 
         static string Temp()

@@ -270,6 +270,7 @@ namespace New_download
                     tcp = new TcpClient(AddressFamily.InterNetwork);
                 }
 
+                port = ushort.Parse(textBox_port.Text);
                 IPEndPoint iep = new IPEndPoint(keyIP, port);
                 // The TcpClient made above is replaced by the one returned here. The
                 // address-family choice is not carried over.

@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Net.Sockets;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -61,6 +62,24 @@ namespace New_download.Tests
                 ui.Raise("button_LJ_Click");
                 Assert.Equal(new[] { "通信异常", "无法与RTU建立连接" }, ui.Messages);
                 Assert.Equal("未连接", ui.Get<Button>("button_LJ").Text);
+            }, board: false);
+        }
+
+        [Fact]
+        public void Connect_goes_to_the_port_typed()
+        {
+            Ui.Run(new string[0], ui =>
+            {
+                TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+                free.Start();
+                int port = ((IPEndPoint)free.LocalEndpoint).Port;
+                free.Stop();
+                (ui.Board = new DownloadService.Board(ui.Mnt)).Start(port);
+                ui.Get<Control>("ipBox").Text = "127.0.0.1";
+                ui.Get<Control>("textBox_port").Text = port.ToString();
+                ui.Raise("button_LJ_Click");
+                Assert.Equal("已连接", ui.Get<Button>("button_LJ").Text);
+                Assert.NotNull(ui.Select("app/cfg/para.ini"));
             }, board: false);
         }
 

@@ -514,7 +514,7 @@ namespace New_download
         {
             if (state())
             {
-                if (selectRow >= 0 && selectRow < dataGridView_run.RowCount)
+                if (selectRow >= 0 && selectRow < dataGridView_run.RowCount - 1)
                 {
                     // This is the mirror of move up. The row is reinserted one position lower.
                     DataGridViewRow tmpRow = dataGridView_run.Rows[selectRow];

@@ -284,6 +284,24 @@ namespace New_download.Tests
         }
 
         [Fact]
+        public void Move_down_on_the_only_startup_row_leaves_it_in_place()
+        {
+            Ui.Run(Launch, ui =>
+            {
+                File.Delete(Path.Combine(ui.Mnt, "app/tool.bin"));
+                ui.Get<ToolStripMenuItem>("toolStripMenuItem_update").PerformClick();
+                DataGridView grid = ui.Get<DataGridView>("dataGridView_run");
+                ui.Get<TabControl>("tabControl1").SelectedIndex = 1;
+                Application.DoEvents();
+                var cell = grid.GetCellDisplayRectangle(0, 0, false);
+                Ui.On(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, cell.X + 5, cell.Y + 5, 0));
+                ui.Get<ToolStripMenuItem>("toolStripMenuItem_mdown").PerformClick();
+                Assert.Equal(new[] { "demo.bin" }, ui.Column("dataGridView_run", 0));
+                Assert.False(ui.Form.IsDisposed);
+            });
+        }
+
+        [Fact]
         public void Refresh_shows_what_the_board_holds_now()
         {
             Ui.Run(Launch, ui =>

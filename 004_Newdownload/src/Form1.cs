@@ -503,7 +503,7 @@ namespace New_download
                     }
                     if (runlist != string.Empty)
                     {
-                        runlist.Remove(runlist.Length - 1);
+                        runlist = runlist.Remove(runlist.Length - 1);
                     }
                     ldTask.writeRunFile(comm, runlist);
                 }
@@ -539,7 +539,7 @@ namespace New_download
                     }
                     if (runlist != string.Empty)
                     {
-                        runlist.Remove(runlist.Length - 1);
+                        runlist = runlist.Remove(runlist.Length - 1);
                     }
                     ldTask.writeRunFile(comm, runlist);
                 }
@@ -582,7 +582,7 @@ namespace New_download
                         }
                         if (runlist != string.Empty)
                         {
-                            runlist.Remove(runlist.Length - 1);
+                            runlist = runlist.Remove(runlist.Length - 1);
                         }
                         ldTask.writeRunFile(comm, runlist);
                         //start service

@@ -258,7 +258,7 @@ namespace New_download.Tests
                 DataGridView grid = ui.Get<DataGridView>("dataGridView_run");
                 ui.Raise("dataGridView_run_CellClick", grid, new DataGridViewCellEventArgs(3, 0));
                 ui.Raise("dataGridView_run_CellClick", grid, new DataGridViewCellEventArgs(3, 1));
-                Assert.Equal("app/demo.bin\napp/tool.bin\n", ui.Startup);
+                Assert.Equal("app/demo.bin\napp/tool.bin", ui.Startup);
                 Assert.Equal(new[] { "已添加", "已添加" }, ui.Column("dataGridView_run", 2));
 
                 // A right click on a row, as the grid raises it: MouseDown, then CellMouseDown.
@@ -269,16 +269,16 @@ namespace New_download.Tests
                 Assert.True(ui.Get<ToolStripMenuItem>("toolStripMenuItem_mdown").Available);
                 Assert.False(ui.Get<ToolStripMenuItem>("toolStripMenuItem_mup").Available);
                 ui.Get<ToolStripMenuItem>("toolStripMenuItem_mdown").PerformClick();
-                Assert.Equal("app/tool.bin\napp/demo.bin\n", ui.Startup);
+                Assert.Equal("app/tool.bin\napp/demo.bin", ui.Startup);
 
                 cell = grid.GetCellDisplayRectangle(0, 1, false);
                 Ui.On(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, cell.X + 5, cell.Y + 5, 0));
                 Assert.True(ui.Get<ToolStripMenuItem>("toolStripMenuItem_mup").Available);
                 ui.Get<ToolStripMenuItem>("toolStripMenuItem_mup").PerformClick();
-                Assert.Equal("app/demo.bin\napp/tool.bin\n", ui.Startup);
+                Assert.Equal("app/demo.bin\napp/tool.bin", ui.Startup);
 
                 ui.Raise("dataGridView_run_CellClick", grid, new DataGridViewCellEventArgs(3, 0));
-                Assert.Equal("app/tool.bin\n", ui.Startup);
+                Assert.Equal("app/tool.bin", ui.Startup);
                 Assert.Equal(new[] { "未添加", "已添加" }, ui.Column("dataGridView_run", 2));
             });
         }

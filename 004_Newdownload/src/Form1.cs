@@ -1044,9 +1044,7 @@ namespace New_download
                 {
                     foreach (var item in status)
                     {
-                        // The match is a substring test, so a name contained in a longer entry
-                        // also counts as added.
-                        if (item.Contains(name))
+                        if (item == name)
                         {
                             dataGridView_run.Rows[row].Cells[2].Value = "已添加";
                             dataGridView_run.Rows[row].Cells[3].Value = "移除";

@@ -829,7 +829,7 @@ namespace New_download
                 while (tmptreeNode.Parent != null)
                 {
                     tmptreeNode = tmptreeNode.Parent;
-                    if (tmptreeNode.Text != "mnt")
+                    if (tmptreeNode.Text != "mnt" && path != null)
                     {
                         path = tmptreeNode.Text + "/" + path;
                     }

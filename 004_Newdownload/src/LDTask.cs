@@ -168,7 +168,8 @@ namespace New_download
         }
 
         /// <summary>
-        /// A missing name (a cancelled label edit) is refused like a name the board refuses.
+        /// A missing name (a label edit cancelled or left unchanged) is refused like a name the board
+        /// refuses.
         /// </summary>
         public int createNewDir(Comm comm, string path)
         {

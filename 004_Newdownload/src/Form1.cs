@@ -584,9 +584,12 @@ namespace New_download
                         {
                             runlist = runlist.Remove(runlist.Length - 1);
                         }
-                        ldTask.writeRunFile(comm, runlist);
+                        bool written = ldTask.writeRunFile(comm, runlist) == 0;
                         //start service
-                        ldTask.readRunFile(comm, out runlist);
+                        if (ldTask.readRunFile(comm, out runlist) > 0 || !written)
+                        {
+                            MessageBox.Show("通信异常");
+                        }
                         string[] status = runlist.Split('\n');
                         foreach (DataGridViewRow row in dataGridView_run.Rows)
                         {
@@ -649,12 +652,15 @@ namespace New_download
                         {
                             exec_flag = 0;
                         }
-                        ldTask.run(comm, name, exec_flag);
+                        bool done = ldTask.run(comm, name, exec_flag) == 0;
                         // Waits a second so the device has time to act before its run time is
                         // queried.
                         System.Threading.Thread.Sleep(1000);
                         name = dataGridView_bin.Rows[e.RowIndex].Cells[0].Value.ToString();
-                        ldTask.readRunTime(comm, name, out string facilitate);
+                        if (ldTask.readRunTime(comm, name, out string facilitate) > 0 || !done)
+                        {
+                            MessageBox.Show("通信异常");
+                        }
 
                         // An empty reply means the program is not running. Otherwise the last
                         // space-separated token is shown as the run time.

@@ -10,7 +10,8 @@ namespace New_download.Tests
 {
     /// <summary>
     /// New_download's jobs through Form1 and LDTask as the program joins them, against the download
-    /// service stand-in on 127.0.0.1:1514 (one test at a time: they share the port).
+    /// service stand-in on 127.0.0.1:1514 (one test at a time: they share the port); Comm on a serial
+    /// port over the pty line ttyS85.
     /// </summary>
     public class Form1Tests
     {

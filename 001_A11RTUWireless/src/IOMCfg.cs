@@ -112,14 +112,26 @@ namespace A11_RTU_Wireless
         }
 
         /// <summary>
-        /// Edits the given block in place: OK writes straight into iom, so the caller's object
-        /// changes even without calling getIOMCfg.
+        /// Edits a copy of the given block: the caller's object stays as it was, and after OK
+        /// getIOMCfg returns the edited copy.
         /// </summary>
         public IOMCfg(IOMParaInterface iom, string name)
         {
             InitializeComponent();
             this.Text = name + "的采集功能块";
-            iomCfg = iom;
+            iomCfg = new IOMParaInterface();
+            iomCfg.ModuleType = iom.ModuleType;
+            iomCfg.SignalType = iom.SignalType;
+            iomCfg.RModuleStation = iom.RModuleStation;
+            iomCfg.LModuleStation = iom.LModuleStation;
+            iomCfg.RRegAddr = iom.RRegAddr;
+            iomCfg.LRegAddr = iom.LRegAddr;
+            iomCfg.RegNum = iom.RegNum;
+            iomCfg.State = iom.State;
+            iomCfg.ErrCount = iom.ErrCount;
+            iomCfg.ScanTime = iom.ScanTime;
+            iomCfg.TrigStation = iom.TrigStation;
+            iomCfg.TrigAddr = iom.TrigAddr;
             if (name.Contains("COM"))
             {
                 this.comboBox_signal.Items.AddRange(
@@ -239,7 +251,7 @@ namespace A11_RTU_Wireless
 
                 // Station fields take 0..255 and the rest 0..65535; empty, non-numeric or
                 // out-of-range text throws and shows the error. Fields assigned before the throw
-                // stay changed on the shared object.
+                // stay changed on the dialog's own block, not on the caller's.
                 iomCfg.LModuleStation = Convert.ToByte(textBox_masterstation.Text);
                 iomCfg.RModuleStation = Convert.ToByte(textBox_slavestation.Text);
                 iomCfg.LRegAddr = Convert.ToUInt16(textBox_masteradr.Text);
@@ -271,7 +283,8 @@ namespace A11_RTU_Wireless
         // 获取采集块赋值
         public IOMParaInterface getIOMCfg()
         {
-            return iomCfg;
+            // Closing the window without OK counts as Cancel.
+            return this.DialogResult == DialogResult.OK ? iomCfg : null;
         }
 
         private void comboBox_type_SelectedIndexChanged(object sender, EventArgs e)

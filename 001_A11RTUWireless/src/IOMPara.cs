@@ -14,7 +14,8 @@ namespace A11_RTU_Wireless {
         private Comm com = null;
 
         /// <summary>
-        /// Upper limit on blocks per channel. Add and insert enforce it, and reading stops at it.
+        /// Upper limit on blocks per channel. Add, insert and import enforce it, and reading stops
+        /// at it.
         /// </summary>
         private const int MAX_IOMNUM = 128;
 
@@ -320,9 +321,9 @@ namespace A11_RTU_Wireless {
                 DisableCfg = new IOMParaInterface();
                 DisableCfg.ModuleType = NO_MODULE;
                 if (name.Contains("copy")) {
-                    // The index is a byte because the device calls take a byte index. Add and
-                    // insert cap each list at MAX_IOMNUM (128), which keeps indexes 0..127 and the
-                    // end marker at 128 inside the byte range.
+                    // The index is a byte because the device calls take a byte index. Add, insert
+                    // and import cap each list at MAX_IOMNUM (128), which keeps indexes 0..127 and
+                    // the end marker at 128 inside the byte range.
                     for (byte i = 0; i < this.iom[name].Count; i++) {
                         if (this.iom[name][i].write_copyiom(com, i) != 1) {
                             MessageBox.Show("写采集块失败!");
@@ -376,15 +377,16 @@ namespace A11_RTU_Wireless {
             DataGridView dgv;
             string name;
             IOMParaInterface cfg;
+            List<IOMParaInterface> list;
 
             foreach (TabPage itm in this.tabControl_iom.TabPages) {
                 dgv = itm.Controls[0].Controls["dataGridView_iom"] as DataGridView;
                 name = itm.Name;
                 name = name.Substring("tabPage_".Length);
-                // The list is cleared before reading. If a read fails, the method returns with
-                // this list holding only the blocks read so far and the grid still showing its old
-                // rows. Tabs after it are not touched.
-                this.iom[name].Clear();
+                // Blocks are read into a new list that replaces the tab's list only when the whole
+                // channel was read. If a read fails, the method returns with this tab's list and
+                // grid as they were. Tabs after it are not touched.
+                list = new List<IOMParaInterface>();
                 if (name.Contains("copy")) {
                     for (int i = 0; i < MAX_IOMNUM; i++) {
                         cfg = new IOMParaInterface();
@@ -399,7 +401,7 @@ namespace A11_RTU_Wireless {
                         if (cfg.ModuleType == NO_MODULE)
                             break;
 
-                        this.iom[name].Add(cfg);
+                        list.Add(cfg);
                     }
                 } else if (name.Contains("COM")) {
                     byte ch = Convert.ToByte(name.Substring("COM".Length));
@@ -413,7 +415,7 @@ namespace A11_RTU_Wireless {
                         if (cfg.ModuleType == NO_MODULE)
                             break;
 
-                        this.iom[name].Add(cfg);
+                        list.Add(cfg);
                     }
                 } else if (name.Contains("CAN")) {
                     byte ch = Convert.ToByte(name.Substring("CAN".Length));
@@ -427,10 +429,11 @@ namespace A11_RTU_Wireless {
                         if (cfg.ModuleType == NO_MODULE)
                             break;
 
-                        this.iom[name].Add(cfg);
+                        list.Add(cfg);
                     }
                 }
 
+                this.iom[name] = list;
                 update_dgv(iom[name], dgv); //显示实际配置的IOM块
             }
 
@@ -764,6 +767,7 @@ namespace A11_RTU_Wireless {
                 openFileDialog.InitialDirectory = Application.StartupPath;
                 if (openFileDialog.ShowDialog() == DialogResult.OK) {
                     FileInfo file = new FileInfo(openFileDialog.FileName);
+                    Dictionary<string, List<IOMParaInterface>> imported = new Dictionary<string, List<IOMParaInterface>>();
                     using (ExcelPackage package = new ExcelPackage(file)) {
                         for (int i = 1; i <= package.Workbook.Worksheets.Count; i++) {
                             ExcelWorksheet worksheet = package.Workbook.Worksheets[i];
@@ -776,11 +780,15 @@ namespace A11_RTU_Wireless {
 
                             //修改工作表对应寄存器到工作表
                             int rows = worksheet.Dimension.End.Row;
-                            // This channel's list is cleared before parsing. If a cell fails to
-                            // convert, the catch leaves the list holding only the rows parsed so
-                            // far. Sheets handled earlier keep their new contents, and no grid is
-                            // refreshed.
-                            iom[worksheet.Name].Clear();
+                            // A channel takes at most MAX_IOMNUM blocks, as add and insert allow.
+                            if (rows > MAX_IOMNUM) {
+                                MessageBox.Show(worksheet.Name + " 超过" + MAX_IOMNUM.ToString() + "块采集块，不可导入！！！");
+                                return;
+                            }
+                            // Rows are parsed into a new list, and the channels take the new lists
+                            // only after every sheet was parsed. If a cell fails to convert, the
+                            // catch shows the error and every channel keeps its current blocks.
+                            List<IOMParaInterface> list = new List<IOMParaInterface>();
                             for (int row = 1; row <= rows; row++) {
                                 IOMParaInterface cfg = new IOMParaInterface();
                                 // Cells are converted through their text. A value outside the byte
@@ -796,10 +804,13 @@ namespace A11_RTU_Wireless {
                                 cfg.ScanTime = Convert.ToUInt16(worksheet.GetValue(row, 8).ToString());
                                 cfg.TrigStation = Convert.ToUInt16(worksheet.GetValue(row, 9).ToString());
                                 cfg.TrigAddr = Convert.ToUInt16(worksheet.GetValue(row, 10).ToString());
-                                iom[worksheet.Name].Add(cfg);
+                                list.Add(cfg);
                             }
+                            imported[worksheet.Name] = list;
                         }
                     }
+                    foreach (string key in imported.Keys)
+                        iom[key] = imported[key];
                     // All tabs are redrawn because import may have replaced any channel's list.
                     for (int i = 0; i < this.tabControl_iom.TabPages.Count; i++) {
                         string name = this.tabControl_iom.TabPages[i].Name;
@@ -809,6 +820,7 @@ namespace A11_RTU_Wireless {
                     }
                 }
             } catch {
+                MessageBox.Show("导入失败");
             }
         }
     }

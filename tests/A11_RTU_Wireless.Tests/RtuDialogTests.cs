@@ -1,10 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
+using OfficeOpenXml;
 using SelveTor;
 using Xunit;
 using static A11_RTU_Wireless.Tests.ShellHarness;
@@ -289,6 +291,108 @@ namespace A11_RTU_Wireless.Tests
                 });
                 comm.CloseComm();
             }
+        }
+
+        [Fact]
+        public void Block_editor_cancelled_after_an_ok_with_a_bad_field_leaves_the_block_as_it_was()
+        {
+            OnSta(() =>
+            {
+                var block = new IOMParaInterface { ModuleType = 1, SignalType = 3, RegNum = 10 };
+                using (var dlg = new IOMCfg(block, "COM0 序号 1"))
+                {
+                    dlg.Show();
+                    Get<ComboBox>(dlg, "comboBox_type").SelectedIndex = 1;
+                    Get<ComboBox>(dlg, "comboBox_signal").SelectedIndex = 0;
+                    Get<TextBox>(dlg, "textBox_regnum").Text = "20";
+                    Get<TextBox>(dlg, "textBox_trigaddr").Text = "x";
+                    Assert.Equal("输入有误，请重新填写", MessageOf(() => Raise(dlg, "button_OK_Click")));
+                    Raise(dlg, "button_Cancel_Click");
+                }
+                Assert.Equal(new[] { 1, 3, 10 }, new int[] { block.ModuleType, block.SignalType, block.RegNum });
+            });
+        }
+
+        [Fact]
+        public void Block_editor_closed_by_its_window_gives_no_block()
+        {
+            OnSta(() =>
+            {
+                using (var dlg = new IOMCfg("COM0 序号 1"))
+                {
+                    Assert.True(WithDialog<Form>(() => dlg.ShowDialog(), f => { }));
+                    Assert.Null(dlg.getIOMCfg());
+                }
+            });
+        }
+
+        [Fact]
+        public void Collection_block_read_that_fails_keeps_the_shown_blocks_and_a_row_can_be_deleted()
+        {
+            var comm = Rtu.Udp();
+            OnSta(() =>
+            {
+                using (var dlg = new IOMPara(comm, Info))
+                {
+                    dlg.Show();
+                    using (new Rtu.StandIn())
+                        Raise(dlg, "button_read_Click");
+                    var grid = Grid(Get<TabControl>(dlg, "tabControl_iom"));
+                    Assert.Equal(1, grid.RowCount);
+                    Assert.Equal("读采集块失败!", MessageOf(() => Raise(dlg, "button_read_Click"), DialogResult.OK));
+                    Set(dlg, "eventRow", 0);
+                    Raise(dlg, "toolStripMenuItem_delete_Click");
+                    Assert.Equal(0, grid.RowCount);
+                }
+            });
+            comm.CloseComm();
+        }
+
+        [Fact]
+        public void Collection_block_import_with_an_empty_cell_says_so_and_keeps_the_channel()
+        {
+            Assert.Equal("导入失败", Import(3, 3));
+        }
+
+        [Fact]
+        public void Collection_block_import_of_more_blocks_than_a_channel_takes_is_refused()
+        {
+            Assert.Equal("COM0 超过128块采集块，不可导入！！！", Import(300, 0));
+        }
+
+        // Reads the stand-in's blocks, then imports a COM0 sheet of rows blocks, row hole with an
+        // empty cell; the channel must keep its one block. Gives back the message shown.
+        private static string Import(int rows, int hole)
+        {
+            var xlsx = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
+            using (var package = new ExcelPackage(new FileInfo(xlsx)))
+            {
+                var sheet = package.Workbook.Worksheets.Add("COM0");
+                for (int row = 1; row <= rows; row++)
+                    for (int col = 1; col <= 10; col++)
+                        sheet.Cells[row, col].Value = row == hole && col == 5 ? null : (object)1;
+                package.Save();
+            }
+            string shown = null;
+            using (var rtu = new Rtu.StandIn())
+            {
+                var comm = rtu.Link();
+                OnSta(() =>
+                {
+                    using (var dlg = new IOMPara(comm, Info))
+                    {
+                        dlg.Show();
+                        var tabs = Get<TabControl>(dlg, "tabControl_iom");
+                        Raise(dlg, "button_read_Click");
+                        tabs.SelectedIndex = 1;
+                        WithDialog<Form>(() => Raise(dlg, "button_import_Click"), f => Rtu.ChooseFile(f, xlsx), box => shown = Get<string>(box, "msgbox_text"));
+                        Assert.Equal(new object[] { (ushort)10 }, Grid(tabs).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[7].Value));
+                        Assert.Equal(new[] { 10 }, Get<Dictionary<string, List<IOMParaInterface>>>(dlg, "iom")["COM0"].Select(b => (int)b.RegNum));
+                    }
+                });
+            }
+            File.Delete(xlsx);
+            return shown;
         }
 
         private static DataGridView Grid(TabControl tabs)

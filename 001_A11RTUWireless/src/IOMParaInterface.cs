@@ -111,8 +111,7 @@ namespace A11_RTU_Wireless
                 // A write reply echoes the record, and this object is reloaded from it, so the
                 // properties show what the device actually holds after the write.
                 TransData.send2recv(comm, write_data, cmd, ref temp_grop, ref temp_did, out read_data);
-                // A write fails if either byte is 0xFF, while the read below fails only if both
-                // are.
+                // A write fails if either byte is 0xFF, as does the read below.
                 if (temp_grop == 0xFF || temp_did == 0xFF)
                 {
                     return -1;
@@ -152,9 +151,9 @@ namespace A11_RTU_Wireless
                 byte temp_grop = grop;
                 byte temp_did = did;
                 TransData.send2recv(comm, null, cmd, ref temp_grop, ref temp_did, out read_data);
-                // Only a double 0xFF counts as failure here. Any other reply is parsed, and a
+                // Either byte at 0xFF counts as failure here. Any other reply is parsed, and a
                 // short one throws into the catch.
-                if (temp_grop == 0xFF && temp_did == 0xFF)
+                if (temp_grop == 0xFF || temp_did == 0xFF)
                 {
                     return -1;
                 }

@@ -100,21 +100,20 @@ namespace A11_RTU_Wireless
             this.Update();
             
             int write_result = rpc.write_rpcpara(com, winNumB);
+            // The fields are refilled from the values held in rpc: on success those the device
+            // returned, otherwise those that were sent.
             if (1 == write_result)
-            {
-                // On success the fields are refilled from the values held in rpc.
                 Thread.Sleep(500);
-                yj_type.SelectedIndex = (int)rpc.WellType;
-                this.dltypeBox.SelectedIndex = (int)rpc.BlockType;
-                this.textBox_gtut.Text = rpc.BlockTime.ToString();
-                this.textBox_gtunum.Text = rpc.BlockNum.ToString();
-                this.textBox_gtsf.Text = rpc.BlockCalm.ToString();
-                if (rpc.BlockMode == 16)
-                    rpc.BlockMode = 2;
-                this.comboBox_gtmode.SelectedIndex = (int)rpc.BlockMode;
-                this.dateTimePicker_starttime.Value = DateTime.Parse(rpc.StartTime);
-            }
-            else
+            yj_type.SelectedIndex = (int)rpc.WellType;
+            this.dltypeBox.SelectedIndex = (int)rpc.BlockType;
+            this.textBox_gtut.Text = rpc.BlockTime.ToString();
+            this.textBox_gtunum.Text = rpc.BlockNum.ToString();
+            this.textBox_gtsf.Text = rpc.BlockCalm.ToString();
+            if (rpc.BlockMode == 16)
+                rpc.BlockMode = 2;
+            this.comboBox_gtmode.SelectedIndex = (int)rpc.BlockMode;
+            this.dateTimePicker_starttime.Value = DateTime.Parse(rpc.StartTime);
+            if (1 != write_result)
             {
                 MessageBox.Show("写RPC参数失败！");
             }

@@ -50,7 +50,7 @@ namespace A11_RTU_Wireless
             TransData.send2recv(comm, null, RTU_INFO_RCMD, ref grop, ref did, out read_data);
             // Failure is reported only when both group and id come back as 0xFF; a single 0xFF
             // still falls through to parsing.
-            if (grop == 0xFF && did == 0xFF)
+            if ((grop == 0xFF && did == 0xFF) || read_data.Length < 28 + 128)
             {
                 return -1;
             }
@@ -64,11 +64,14 @@ namespace A11_RTU_Wireless
             hd_ver = BitConverter.ToUInt16(read_data, 24);
             sf_ver = BitConverter.ToUInt16(read_data, 26);
             Array.Copy(read_data, 28, devicecfg, 0, 128);
-            // Use area is optional. A 156-byte reply leaves usearea holding whatever the previous
-            // read left, or zeros on the first read.
+            // Use area is optional. A 156-byte reply leaves usearea cleared to zeros.
             if (read_data.Length >= (28 + 128 + 16))
             {
                 Array.Copy(read_data, 156, usearea, 0, 16);
+            }
+            else
+            {
+                Array.Clear(usearea, 0, 16);
             }
 
             return 1;

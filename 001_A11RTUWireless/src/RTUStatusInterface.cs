@@ -60,7 +60,7 @@ namespace A11_RTU_Wireless
 
             TransData.send2recv(comm, null, RTU_STATUS_RCMD, ref grop, ref did, out read_data);
             // Unlike the info read, either byte being 0xFF counts as failure here.
-            if (grop == 0xFF || did == 0xFF)
+            if (grop == 0xFF || did == 0xFF || read_data.Length < 23)
             {
                 return -1;
             }

@@ -47,9 +47,9 @@ namespace A11_RTU_Wireless
             return sendArray.Length;
         }
         /// <summary>
-        /// Returns the payload length, or -1 if the frame is shorter than the header or its fixed
-        /// bytes or data type do not match. On -1, group and id are left at 0xff and data is null;
-        /// callers check for that pair.
+        /// Returns the payload length, or -1 if the frame is shorter than the header or than the
+        /// length its header gives, or its fixed bytes or data type do not match. On -1, group and
+        /// id are left at 0xff and data is null; callers check for that pair.
         /// </summary>
         private static int receive(byte[] recvArray,byte dtype,out byte dgrop,out byte did,out byte[] data)
         {
@@ -59,11 +59,11 @@ namespace A11_RTU_Wireless
             data = null;
             if (recvArray == null || recvArray.Length <8) len = -1;
             else if (recvArray[0] != CFGSN || recvArray[1] != COMCMD || recvArray[2] != XYTYPE || recvArray[4] != dtype) len = -1;
+            else if (recvArray.Length < 8 + recvArray[7]) len = -1;
             else{
                 dgrop = recvArray[5];
                 did = recvArray[6];
                 // Length comes from the reply's own header byte, not from recvArray.Length.
-                // Array.Copy throws if the frame holds fewer bytes than that.
                 len = recvArray[7];
                 data = new byte[len];
                 Array.Copy(recvArray, 8, data, 0, len);

@@ -43,7 +43,7 @@ namespace A11_RTU_Wireless
             Byte dgrop = 0;Byte did_ = did;
 
             TransData.send2recv(comm, null, MD_INFO_RCMD, ref dgrop, ref did_, out data);
-            if (dgrop == 0xff && did_ == 0xff) return -1;
+            if ((dgrop == 0xff && did_ == 0xff) || data.Length < 68) return -1;
             else{
                 // The address arrives high byte first. The two bytes are swapped before a
                 // little-endian read. The other words are read as they come.

@@ -37,8 +37,8 @@ namespace A11_RTU_Wireless
         public Single[] YBData { get => ybdata; }
 
         /// <summary>
-        /// The reply payload must hold at least 18 + 20 * 4 = 98 bytes, otherwise BitConverter
-        /// throws, since there is no try here. did is updated only on success.
+        /// The reply payload must hold at least 18 + 20 * 4 = 98 bytes, otherwise the read fails.
+        /// did is updated only on success.
         /// </summary>
         public int read_ybnml(Comm comm,Byte grop, ref Byte did)
         {
@@ -46,7 +46,7 @@ namespace A11_RTU_Wireless
             Byte dgrop = (Byte)grop;Byte did_ = did;
             TransData.send2recv(comm, null, MD_NML_RCMD, ref dgrop, ref did_, out data);
             // Fails if either group or id is 0xff, unlike the other readers, which need both.
-            if (dgrop == 0xff || did_ == 0xff)
+            if (dgrop == 0xff || did_ == 0xff || data.Length < 98)
                 return -1;
             else
             {

@@ -395,6 +395,95 @@ namespace A11_RTU_Wireless.Tests
             return shown;
         }
 
+        [Fact]
+        public void A_reply_shorter_than_its_header_length_fails_the_request()
+        {
+            // Every reply says 20 payload bytes and holds 2.
+            Device(req => Reply(req, req[5], req[6], 20, 2), comm =>
+            {
+                byte grop = 1, did = 0;
+                Assert.Equal(-1, TransData.send2recv(comm, null, 0x02, ref grop, ref did, out byte[] data));
+                Assert.Null(data);
+            });
+        }
+
+        [Fact]
+        public void A_collection_block_read_whose_reply_sets_only_the_id_to_0xFF_fails()
+        {
+            Device(req => Reply(req, req[5], 0xFF, 20, 20), comm =>
+                Assert.Equal(-1, new IOMParaInterface().read_copyiom(comm, 0)));
+        }
+
+        [Fact]
+        public void Meter_and_rtu_reads_whose_payload_is_too_short_fail()
+        {
+            // A well-formed frame with a 10-byte payload, shorter than any of these records.
+            Device(req => Reply(req, req[5], req[6], 10, 10), comm =>
+            {
+                Assert.Equal(-1, new YBInfoInterface().read_ybinfo(comm, 0));
+                Assert.Equal(-1, new RTUInfoInterface().read_rtuinfo(comm));
+                Assert.Equal(-1, new RTUStatusInterface().read_rtustatus(comm, 1));
+                byte id = 0;
+                Assert.Equal(-1, new YBNmlInterface().read_ybnml(comm, 1, ref id));
+            });
+        }
+
+        [Fact]
+        public void Well_settings_keep_the_entered_values_when_the_write_gets_no_answer()
+        {
+            var comm = Rtu.Udp();
+            OnSta(() =>
+            {
+                using (var dlg = new RPCPara(comm, 2))
+                {
+                    dlg.Show();
+                    foreach (var n in new[] { "yj_type", "dltypeBox", "comboBox_gtmode" }) Get<ComboBox>(dlg, n).SelectedIndex = 0;
+                    Get<TextBox>(dlg, "textBox_gtut").Text = "600";
+                    Get<TextBox>(dlg, "textBox_gtunum").Text = "150";
+                    Get<TextBox>(dlg, "textBox_gtsf").Text = "0";
+                    Assert.Equal("写RPC参数失败！", MessageOf(() => Raise(dlg, "button_Write_Click"), DialogResult.OK));
+                    Assert.Equal(new[] { "600", "150" }, new[] { "gtut", "gtunum" }.Select(n => Get<TextBox>(dlg, "textBox_" + n).Text));
+                    Assert.Equal(0, Get<ComboBox>(dlg, "yj_type").SelectedIndex);
+                }
+            });
+            comm.CloseComm();
+        }
+
+        // The request's header with this group, id and length byte, followed by n zero bytes.
+        private static byte[] Reply(byte[] req, byte grop, byte id, byte len, int n)
+        {
+            var reply = req.Take(8).Concat(new byte[n]).ToArray();
+            reply[5] = grop;
+            reply[6] = id;
+            reply[7] = len;
+            return reply;
+        }
+
+        // Runs body with a link to a device on UDP 1503 that answers every request with answer(request).
+        private static void Device(Func<byte[], byte[]> answer, Action<Comm> body)
+        {
+            using (var device = new UdpClient(new IPEndPoint(IPAddress.Loopback, 1503)))
+            {
+                var comm = Rtu.Udp();
+                new Thread(() =>
+                {
+                    var from = new IPEndPoint(IPAddress.Any, 0);
+                    try
+                    {
+                        while (true)
+                        {
+                            var reply = answer(device.Receive(ref from));
+                            device.Send(reply, reply.Length, from);
+                        }
+                    }
+                    catch (ObjectDisposedException) { }
+                    catch (SocketException) { }
+                }) { IsBackground = true }.Start();
+                try { body(comm); }
+                finally { comm.CloseComm(); }
+            }
+        }
+
         private static DataGridView Grid(TabControl tabs)
         {
             return (DataGridView)tabs.SelectedTab.Controls[0].Controls["dataGridView_iom"];

@@ -68,13 +68,12 @@ namespace A11_RTU_Wireless
                 byte temp_did = did;
 
                 TransData.send2recv(comm, null, RTU_BLOCK_RCMD, ref temp_grop, ref temp_did, out read_data);
-                // A 0xFF reply only adds to the retry count; the id checks below still run on the
-                // returned id.
+                // A 0xFF reply only adds to the retry count, once.
                 if (temp_grop == 0xFF || temp_did == 0xFF)
                 {
                     recv_cnt++;
                 }
-                if (temp_did == 0)
+                else if (temp_did == 0)
                 {
                     // Header words start at offset 4; bytes 0-3 are not kept.
                     syst = BitConverter.ToUInt16(read_data, 4);

@@ -160,8 +160,10 @@ namespace A11_RTU_Wireless
                 }
                 if (comm != null)
                 {
-                    // A network connection also opens a UDP monitor channel to the same host.
+                    // A network connection also opens a UDP monitor channel to the same host,
+                    // in place of any earlier one.
                     // Everything after the first ':' of the description is taken as that address.
+                    mt_disconnect();
                     if (comm.GetConnectType().Contains("IP:"))
                     {
                         int point = comm.GetConnectType().IndexOf(":") + 1;
@@ -173,6 +175,7 @@ namespace A11_RTU_Wireless
                 {
                     // A failed info read has already shown 连接失败！; only a link the dialog closed shows 未连接.
                     if (c.getConnect() == null) toolStripStatusLabel.Text = "未连接";
+                    rtuComFlag = false;
                     timer.Enabled = false;
                     toolStripMenuItem_para.Enabled = false;
                     tabControl_info.Enabled = false;
@@ -942,6 +945,7 @@ namespace A11_RTU_Wireless
                     if(monitorDictionary[key] && str.Contains(key))
                     {
                         viewSerial(str);
+                        break;
                     }
                 }
             }
@@ -1486,7 +1490,7 @@ namespace A11_RTU_Wireless
                             subMenuItem.Click += new EventHandler(pluginStripMenuItem_Click);
                             if (!plugItem.com.ToUpper().Contains("NONE"))
                             {
-                                menuItem.Enabled = false;
+                                subMenuItem.Enabled = false;
                             }
                             menuItem.DropDownItems.Add(subMenuItem);
                             if (!plugItem.own.ToLower().Contains("own"))

@@ -82,9 +82,9 @@ namespace A11_RTU_Wireless
                     blocknum = BitConverter.ToUInt16(data, 8);
                     blockmode = data[10];
                     blockcalm = data[11];
-                    starthour = buf[12];
-                    startminute = buf[13];
-                    startsecond = buf[14];
+                    starthour = data[12];
+                    startminute = data[13];
+                    startsecond = data[14];
                     return 1;
                 }
             }

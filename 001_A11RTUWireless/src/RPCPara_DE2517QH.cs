@@ -891,8 +891,8 @@ namespace A11_RTU_Wireless
         }
 
         /// <summary>
-        /// Resets every field to blank or zero, so a failed read or write never leaves stale values
-        /// that look current. Setting SelectedIndex to -1 does not fire the enable handlers'
+        /// Resets every field to blank or zero, so a failed read never leaves stale values that
+        /// look current. Setting SelectedIndex to -1 does not fire the enable handlers'
         /// branches, so field enable states stay as they were.
         /// </summary>
         private void clear_input_value()
@@ -1010,7 +1010,7 @@ namespace A11_RTU_Wireless
         /// <summary>
         /// All fields are converted before anything is sent, so a bad number aborts the whole
         /// write. Once the form is cleared, both blocks are written and the values the terminal
-        /// returns are shown.
+        /// returns are shown, or the values sent when a write fails.
         /// </summary>
         private void button_write_Click(object sender, EventArgs e)
         {
@@ -1074,54 +1074,51 @@ namespace A11_RTU_Wireless
                     jcInterface.DJGJCEnable = 0;
 
                 // Clearing happens after every value has been captured into the interfaces, so
-                // fields shown after the write come only from what the write call returns.
+                // fields shown after the write come only from the interfaces: what the write call
+                // returns, or the values that were sent when it fails.
                 clear_input_value();
 
-                if (onoffInterface.oopara_write(com, jnum) == 1)
-                {
-                    comboBox_oostate.SelectedIndex = onoffInterface.OOSType;
-                    if (onoffInterface.OOSDI >= 0 && onoffInterface.OOSDI < comboBox_oodi.Items.Count)
-                        comboBox_oodi.SelectedIndex = onoffInterface.OOSDI;
-                    textBox_onavw.Text = onoffInterface.OOSAvwI.ToString();
-                    textBox_avwnum.Text = onoffInterface.OOSAvwN.ToString();
+                int oo_result = onoffInterface.oopara_write(com, jnum);
+                comboBox_oostate.SelectedIndex = onoffInterface.OOSType;
+                if (onoffInterface.OOSDI >= 0 && onoffInterface.OOSDI < comboBox_oodi.Items.Count)
+                    comboBox_oodi.SelectedIndex = onoffInterface.OOSDI;
+                textBox_onavw.Text = onoffInterface.OOSAvwI.ToString();
+                textBox_avwnum.Text = onoffInterface.OOSAvwN.ToString();
 
-                    comboBox_oocontrol.SelectedIndex = onoffInterface.OOCType;
-                    if (onoffInterface.OnCDO >= 0 && onoffInterface.OnCDO < comboBox_ondo.Items.Count)
-                        comboBox_ondo.SelectedIndex = onoffInterface.OnCDO;
-                    if (onoffInterface.OffCDO >= 0 && onoffInterface.OffCDO < comboBox_offdo.Items.Count)
-                        comboBox_offdo.SelectedIndex = onoffInterface.OffCDO;
-                    if (onoffInterface.AlarmCDO >= 0 && onoffInterface.AlarmCDO < comboBox_alarmdo.Items.Count)
-                        comboBox_alarmdo.SelectedIndex = onoffInterface.AlarmCDO;
-                    textBox_alarmtime.Text = onoffInterface.AlarmTime.ToString();
-                }
-                else
+                comboBox_oocontrol.SelectedIndex = onoffInterface.OOCType;
+                if (onoffInterface.OnCDO >= 0 && onoffInterface.OnCDO < comboBox_ondo.Items.Count)
+                    comboBox_ondo.SelectedIndex = onoffInterface.OnCDO;
+                if (onoffInterface.OffCDO >= 0 && onoffInterface.OffCDO < comboBox_offdo.Items.Count)
+                    comboBox_offdo.SelectedIndex = onoffInterface.OffCDO;
+                if (onoffInterface.AlarmCDO >= 0 && onoffInterface.AlarmCDO < comboBox_alarmdo.Items.Count)
+                    comboBox_alarmdo.SelectedIndex = onoffInterface.AlarmCDO;
+                textBox_alarmtime.Text = onoffInterface.AlarmTime.ToString();
+                if (oo_result != 1)
                     MessageBox.Show("写启停参数失败！");
 
 
-                if (jcInterface.jcpara_write(com, jnum) == 1)
-                {
-                    comboBox_jctype.SelectedIndex = jcInterface.JCType;
-                    dateTimePicker_ontime.Value = DateTime.Parse(jcInterface.DSJC_On);
-                    dateTimePicker_offtime.Value = DateTime.Parse(jcInterface.DSJC_Off);
-                    comboBox_jcnum.SelectedItem = jcInterface.DJGJC_Num.ToString();
-                    textBox_offtime1.Text = jcInterface.DJGJC_Off1.ToString();
-                    textBox_ontime1.Text = jcInterface.DJGJC_On1.ToString();
-                    textBox_offtime2.Text = jcInterface.DJGJC_Off2.ToString();
-                    textBox_ontime2.Text = jcInterface.DJGJC_On2.ToString();
-                    textBox_offtime3.Text = jcInterface.DJGJC_Off3.ToString();
-                    textBox_ontime3.Text = jcInterface.DJGJC_On3.ToString();
-                    comboBox_overctrl.SelectedIndex = jcInterface.JCOverCtrl;
-                    comboBox_onoffctrl.SelectedIndex = jcInterface.JCOverOnOff;
-                    if (jcInterface.DSJCEnable == 0)
-                        checkBox_dsjc.Checked = false;
-                    else
-                        checkBox_dsjc.Checked = true;
-                    if (jcInterface.DJGJCEnable == 0)
-                        checkBox_djgjc.Checked = false;
-                    else
-                        checkBox_djgjc.Checked = true;
-                }
+                int jc_result = jcInterface.jcpara_write(com, jnum);
+                comboBox_jctype.SelectedIndex = jcInterface.JCType;
+                dateTimePicker_ontime.Value = DateTime.Parse(jcInterface.DSJC_On);
+                dateTimePicker_offtime.Value = DateTime.Parse(jcInterface.DSJC_Off);
+                comboBox_jcnum.SelectedItem = jcInterface.DJGJC_Num.ToString();
+                textBox_offtime1.Text = jcInterface.DJGJC_Off1.ToString();
+                textBox_ontime1.Text = jcInterface.DJGJC_On1.ToString();
+                textBox_offtime2.Text = jcInterface.DJGJC_Off2.ToString();
+                textBox_ontime2.Text = jcInterface.DJGJC_On2.ToString();
+                textBox_offtime3.Text = jcInterface.DJGJC_Off3.ToString();
+                textBox_ontime3.Text = jcInterface.DJGJC_On3.ToString();
+                comboBox_overctrl.SelectedIndex = jcInterface.JCOverCtrl;
+                comboBox_onoffctrl.SelectedIndex = jcInterface.JCOverOnOff;
+                if (jcInterface.DSJCEnable == 0)
+                    checkBox_dsjc.Checked = false;
                 else
+                    checkBox_dsjc.Checked = true;
+                if (jcInterface.DJGJCEnable == 0)
+                    checkBox_djgjc.Checked = false;
+                else
+                    checkBox_djgjc.Checked = true;
+                if (jc_result != 1)
                     MessageBox.Show("写间抽参数失败！");
 
             }

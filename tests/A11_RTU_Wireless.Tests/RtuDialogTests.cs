@@ -449,6 +449,27 @@ namespace A11_RTU_Wireless.Tests
             comm.CloseComm();
         }
 
+        [Fact]
+        public void Start_stop_settings_keep_the_entered_values_when_the_write_gets_no_answer()
+        {
+            var comm = Rtu.Udp();
+            OnSta(() =>
+            {
+                using (var dlg = new RPCPara_DE2517QH(comm, Info))
+                {
+                    dlg.Show();
+                    foreach (var n in new[] { "oocontrol", "jctype", "overctrl", "onoffctrl" }) Get<ComboBox>(dlg, "comboBox_" + n).SelectedIndex = 0;
+                    Get<ComboBox>(dlg, "comboBox_oostate").SelectedIndex = 1;
+                    Get<TextBox>(dlg, "textBox_alarmtime").Text = "15";
+                    Get<TextBox>(dlg, "textBox_ontime2").Text = "45";
+                    Assert.True(WithDialog<Form>(() => Raise(dlg, "button_write_Click"), box => box.DialogResult = DialogResult.OK, box => box.DialogResult = DialogResult.OK));
+                    Assert.Equal(1, Get<ComboBox>(dlg, "comboBox_oostate").SelectedIndex);
+                    Assert.Equal(new[] { "15", "45" }, new[] { "alarmtime", "ontime2" }.Select(n => Get<TextBox>(dlg, "textBox_" + n).Text));
+                }
+            });
+            comm.CloseComm();
+        }
+
         // The request's header with this group, id and length byte, followed by n zero bytes.
         private static byte[] Reply(byte[] req, byte grop, byte id, byte len, int n)
         {

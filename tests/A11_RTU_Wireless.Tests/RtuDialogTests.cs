@@ -262,35 +262,14 @@ namespace A11_RTU_Wireless.Tests
                 Assert.Equal(-1, new RTUCMDInterface().rtu_block_ctl(comm, 2));
             }
             // A device whose every reply is cut to its header plus two bytes.
-            using (var device = new UdpClient(new IPEndPoint(IPAddress.Loopback, 1503)))
+            Device(req => Reply(req, req[5], req[6], 2, 2), comm => OnSta(() =>
             {
-                var comm = Rtu.Udp();
-                new Thread(() =>
+                using (var dlg = new IOMPara(comm, Info))
                 {
-                    var from = new IPEndPoint(IPAddress.Any, 0);
-                    try
-                    {
-                        while (true)
-                        {
-                            var req = device.Receive(ref from);
-                            var reply = req.Take(8).Concat(new byte[] { 0xFF, 0xFF }).ToArray();
-                            reply[7] = 2;
-                            device.Send(reply, reply.Length, from);
-                        }
-                    }
-                    catch (ObjectDisposedException) { }
-                    catch (SocketException) { }
-                }) { IsBackground = true }.Start();
-                OnSta(() =>
-                {
-                    using (var dlg = new IOMPara(comm, Info))
-                    {
-                        dlg.Show();
-                        Assert.Equal("读采集块失败!", MessageOf(() => Raise(dlg, "button_read_Click"), DialogResult.OK));
-                    }
-                });
-                comm.CloseComm();
-            }
+                    dlg.Show();
+                    Assert.Equal("读采集块失败!", MessageOf(() => Raise(dlg, "button_read_Click"), DialogResult.OK));
+                }
+            }));
         }
 
         [Fact]

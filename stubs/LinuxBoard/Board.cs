@@ -1,4 +1,4 @@
-// Stands in for the board that LinuxInit (002_LinuxInit) talks to over a serial line. It sits on the
+// Stands in for the board that LinuxInit talks to over a serial line. It sits on the
 // device end of the serial-line stand-in (stubs/serialline), reads the frames LinuxInit sends and
 // answers each with a line of text that says what it received; LinuxInit shows that text.
 using System;

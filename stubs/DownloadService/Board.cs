@@ -16,7 +16,7 @@ namespace DownloadService
 {
     public class Board
     {
-        // The same codes as New_download's LDTask (004_Newdownload/src/LDTask.cs), repeated here.
+        // The same codes as New_download's LDTask (New_download/src/LDTask.cs), repeated here.
         const ushort CMD_REQ = 1, CMD_DATA = 2, CMD_ACK = 3, CMD_RUN = 4, CMD_REBOOT = 5, CMD_RFN = 7,
             CMD_RRF = 8, CMD_WRF = 9, CMD_FRT = 10, CMD_RFS = 11, CMD_DEL = 12, CMD_NDIR = 14, CMD_RDN = 15,
             CMD_ERR = 240;

@@ -1,4 +1,4 @@
-// Stands in for the oil-field RTU that the shell 001_A11RTUWireless talks to (no RTU is on these
+// Stands in for the oil-field RTU that the shell A11_RTU_Wireless talks to (no RTU is on these
 // machines). It speaks the shell's protocol as TransData and the *Interface classes write it: a frame
 // of 1, 137, 2, 1, data type, group, id, payload length, payload, answered with a frame of the same
 // data type. It holds what its configuration (Config.cs) gives and what the shell writes: identity,

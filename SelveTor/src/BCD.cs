@@ -1,6 +1,3 @@
-using System.IO.Ports;
-using System.Windows.Forms;
-
 namespace SelveTor
 {
     /// <summary>
@@ -19,8 +16,7 @@ namespace SelveTor
         {
             // Only two digits fit in a byte, so hundreds are dropped: 45 becomes 0x45, and 145
             // also becomes 0x45.
-            var result = (byte)((value % 10) | ((value / 10) % 10 << 4));
-            return result;
+            return (byte)((value % 10) | ((value / 10) % 10 << 4));
         }
 
         /// <summary>
@@ -31,8 +27,7 @@ namespace SelveTor
         public static byte BCD_TO_BYTE(byte value)
         {
             // Example: 0x45 gives 4*10+5 = 45. A nibble of 0xA would still be weighted as 10.
-            var result = (byte)(((value & 0XF0) >> 4) * 10 + (value & 0X0F));
-            return result;
+            return (byte)(((value & 0XF0) >> 4) * 10 + (value & 0X0F));
         }
 
 
@@ -45,12 +40,11 @@ namespace SelveTor
         {
             // The thousands digit is not reduced mod 10, so values from 10000 up spill past 16
             // bits and the cast truncates. Example: 1234 becomes 0x1234.
-            var result = (ushort)(
+            return (ushort)(
                 value % 10
                 | ((value / 10) % 10 << 4)
                 | ((value / 100) % 10 << 8)
                 | ((value / 1000) << 12));
-            return result;
         }
 
         /// <summary>
@@ -61,11 +55,10 @@ namespace SelveTor
         public static ushort BCD_TO_WORD(ushort value)
         {
             // The largest valid input 0x9999 gives 9999, which fits in a ushort.
-            var result = (ushort)((value >> 12) * 1000
+            return (ushort)((value >> 12) * 1000
                 + ((value & 0XF00) >> 8) * 100
                 + ((value & 0XF0) >> 4) * 10
                 + (value & 0X0F));
-            return result;
         }
 
         /// <summary>
@@ -77,16 +70,14 @@ namespace SelveTor
         {
             // Eight digits fill 32 bits; digits above the eighth are cut off by the mod 10, so
             // 123456789 encodes as 0x23456789.
-            var result = (uint)(
-                value % 10
+            return value % 10
                 | ((value / 10) % 10 << 4)
                 | ((value / 100) % 10 << 8)
                 | ((value / 1000) % 10 << 12)
                 | ((value / 10000) % 10 << 16)
                 | ((value / 100000) % 10 << 20)
                 | ((value / 1000000) % 10 << 24)
-                | ((value / 10000000) % 10 << 28));
-            return result;
+                | ((value / 10000000) % 10 << 28);
         }
 
         /// <summary>
@@ -97,15 +88,14 @@ namespace SelveTor
         public static uint BCD_TO_DWORD(uint value)
         {
             // Each nibble is weighted by its decimal place; 0x12345678 gives 12345678.
-            var result = (uint)(((value & 0XF0000000) >> 28) * 10000000
+            return ((value & 0XF0000000) >> 28) * 10000000
                 + ((value & 0X0F000000) >> 24) * 1000000
                 + ((value & 0X00F00000) >> 20) * 100000
                 + ((value & 0X000F0000) >> 16) * 10000
                 + ((value & 0X0000F000) >> 12) * 1000
                 + ((value & 0X00000F00) >> 8) * 100
                 + ((value & 0X000000F0) >> 4) * 10
-                + (value & 0X0000000F));
-            return result;
+                + (value & 0X0000000F);
         }
     }
 }

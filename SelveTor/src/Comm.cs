@@ -66,10 +66,10 @@ namespace SelveTor
                 {
                     // Two extra bytes hold the CRC, high byte first, after the len payload bytes.
                     var new_buf = new byte[len + 2];
-                    var _crc16_ = CRC.CRC16(tx_buf, (ushort)len);
+                    var crc16 = CRC.CRC16(tx_buf, (ushort)len);
                     Array.Copy(tx_buf, new_buf, len);
-                    new_buf[len] = (byte)(_crc16_ >> 8);
-                    new_buf[len + 1] = (byte)_crc16_;
+                    new_buf[len] = (byte)(crc16 >> 8);
+                    new_buf[len + 1] = (byte)crc16;
                     serialPort.Write(new_buf, 0, new_buf.Length);
                 }
                 else

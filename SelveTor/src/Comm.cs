@@ -91,7 +91,7 @@ namespace SelveTor
 
             try
             {
-                var temp_buf = new byte[1024];
+                var frame_buf = new byte[1024];
 
                 if (_crc_enable)
                 {
@@ -105,14 +105,14 @@ namespace SelveTor
                         var read_buf = new byte[1024];
                         // Reads into the free part of the 1024-byte buffer; a frame longer than
                         // that cannot be gathered.
-                        var count = serialPort.Read(read_buf, 0, temp_buf.Length - receive);
-                        Array.Copy(read_buf, 0, temp_buf, receive, count);
+                        var count = serialPort.Read(read_buf, 0, frame_buf.Length - receive);
+                        Array.Copy(read_buf, 0, frame_buf, receive, count);
                         receive += count;
                     }
-                    while (CRC.CRC16(temp_buf, (ushort)receive) != 0 && r_count < 5);
+                    while (CRC.CRC16(frame_buf, (ushort)receive) != 0 && r_count < 5);
 
                     // Five reads without a valid CRC count as failure.
-                    if (CRC.CRC16(temp_buf, (ushort)receive) != 0)
+                    if (CRC.CRC16(frame_buf, (ushort)receive) != 0)
                     {
                         rx_buf = null;
                         return 0;
@@ -122,11 +122,11 @@ namespace SelveTor
                 {
                     // Without CRC, whatever one read returns is handed back, which may be a
                     // partial frame.
-                    receive = serialPort.Read(temp_buf, 0, temp_buf.Length);
+                    receive = serialPort.Read(frame_buf, 0, frame_buf.Length);
                 }
 
                 rx_buf = new byte[receive];
-                Array.Copy(temp_buf, rx_buf, receive);
+                Array.Copy(frame_buf, rx_buf, receive);
             }
             catch
             {

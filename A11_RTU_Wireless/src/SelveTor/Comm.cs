@@ -100,7 +100,7 @@ namespace SelveTor
             int len=0;
             try
             {
-                byte[] _rx_buf = new byte[1024];
+                byte[] frame_buf = new byte[1024];
                 if (_crc_enable)
                 {
                     int n = 0;
@@ -119,17 +119,17 @@ namespace SelveTor
                         byte[] b = new byte[1024];
                         // Asks only for the space left in the 1024-byte buffer. Read blocks up to
                         // serialPort.ReadTimeout, and a timeout lands in the catch below.
-                        int rx_len = serialPort.Read(b, 0, _rx_buf.Length - len);
-                        System.Array.Copy(b, 0, _rx_buf, len, rx_len);
+                        int rx_len = serialPort.Read(b, 0, frame_buf.Length - len);
+                        System.Array.Copy(b, 0, frame_buf, len, rx_len);
 
                         len += rx_len;
                     }
-                    while ((CRC.CRC16(_rx_buf, (ushort)(len)) != 0) && n < 5);//重发五次
+                    while ((CRC.CRC16(frame_buf, (ushort)(len)) != 0) && n < 5);//重发五次
 
 
 
                     // Five reads without a valid CRC return 0 with rx_buf null.
-                    if (CRC.CRC16(_rx_buf, (ushort)(len)) != 0)
+                    if (CRC.CRC16(frame_buf, (ushort)(len)) != 0)
                     {
                         rx_buf = null;
                         return 0;
@@ -137,11 +137,11 @@ namespace SelveTor
                 }
                 else
                 {
-                    len = serialPort.Read(_rx_buf, 0, _rx_buf.Length);
+                    len = serialPort.Read(frame_buf, 0, frame_buf.Length);
                 }
                 // The two trailing check bytes stay in the returned data.
                 rx_buf = new byte[len];
-                Array.Copy(_rx_buf, rx_buf, len);
+                Array.Copy(frame_buf, rx_buf, len);
             }
             catch
             {

@@ -97,7 +97,7 @@ namespace SelveTor
             int iCount = 0;
             try
             {
-                byte[] tempBuf = new byte[1024];
+                byte[] frame_buf = new byte[1024];
                 if (_crc_enable)
                 {
                     // A frame may arrive in pieces, so reads accumulate until the CRC over all
@@ -114,16 +114,16 @@ namespace SelveTor
                             System.Threading.Thread.Sleep(50);
                         }
                         cnt++;                        
-                        byte[] temp_buf = new byte[1024];
-                        // The count requested shrinks as iCount grows, so the copy into tempBuf
+                        byte[] read_buf = new byte[1024];
+                        // The count requested shrinks as iCount grows, so the copy into frame_buf
                         // cannot pass its 1024 bytes.
-                        int length = serialPort.Read(temp_buf, 0, tempBuf.Length - iCount);
-                        Array.Copy(temp_buf, 0, tempBuf, iCount, length);
+                        int length = serialPort.Read(read_buf, 0, frame_buf.Length - iCount);
+                        Array.Copy(read_buf, 0, frame_buf, iCount, length);
                         iCount += length;
-                    } while (CRC.CRC16(tempBuf, (ushort)iCount) != 0 && cnt < 5);
+                    } while (CRC.CRC16(frame_buf, (ushort)iCount) != 0 && cnt < 5);
 
                     // A frame whose CRC still fails after 5 reads is dropped whole.
-                    if (CRC.CRC16(tempBuf, (ushort)iCount) != 0)
+                    if (CRC.CRC16(frame_buf, (ushort)iCount) != 0)
                     {
                         rx_buf = null;
                         return 0;
@@ -133,11 +133,11 @@ namespace SelveTor
                 {
                     // Without CRC, one Read returns whatever is buffered, so a frame can come back
                     // split or merged with the next one.
-                    iCount = serialPort.Read(tempBuf, 0, tempBuf.Length);
+                    iCount = serialPort.Read(frame_buf, 0, frame_buf.Length);
                 }
 
                 rx_buf = new byte[iCount];
-                Array.Copy(tempBuf, rx_buf, iCount); 
+                Array.Copy(frame_buf, rx_buf, iCount); 
             }                
             catch
             {

@@ -463,20 +463,20 @@ namespace SelveTor
         #region 获取连接类型
         public string GetConnectType()
         {
-            string sRead = "";
+            string typeName = "";
             if (type == 1)
             {
-                sRead = "COM:" + serialPort.PortName;
+                typeName = "COM:" + serialPort.PortName;
             }
             else if (type == 2)
             {
-                sRead = "TCP/IP:" + _ip;
+                typeName = "TCP/IP:" + _ip;
             }
             else if (type == 3)
             {
-                sRead = "UDP/IP:" + _ip;
+                typeName = "UDP/IP:" + _ip;
             }
-            return sRead;
+            return typeName;
         }
         #endregion
 

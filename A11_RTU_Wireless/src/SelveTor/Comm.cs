@@ -503,20 +503,20 @@ namespace SelveTor
         {
             // The format is "COM:<port>", "TCP/IP:<ip>" or "UDP/IP:<ip>". Connect parses it by the
             // prefix and ':', and it is empty for an unknown type.
-            string com="";
+            string typeName="";
             if (type == 1)
             {
-                com="COM:"+serialPort.PortName;
+                typeName="COM:"+serialPort.PortName;
             }
             else if (type == 2)
             {
-                com = "TCP/IP:" + _ip;
+                typeName = "TCP/IP:" + _ip;
             }
             else if (type == 3)
             {
-                com = "UDP/IP:" + _ip;
+                typeName = "UDP/IP:" + _ip;
             }
-            return com;
+            return typeName;
         }
 
         /// <summary>

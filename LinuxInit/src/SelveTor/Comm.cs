@@ -441,7 +441,7 @@ namespace SelveTor
                     System.Net.IPEndPoint endPoint = new System.Net.IPEndPoint(System.Net.IPAddress.Any, 0);
                     while (udpClient.Available > 0)
                     {
-                        byte[] temp_buffer = udpClient.Receive(ref endPoint);
+                        udpClient.Receive(ref endPoint);
                     }
                     
                 }

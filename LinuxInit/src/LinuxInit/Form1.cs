@@ -220,13 +220,13 @@ namespace LinuxInit
         /// Calls from worker threads are marshalled to the UI thread through Invoke, because the
         /// receive loop runs off the UI thread.
         /// </summary>
-        private void viewStaus(string status)
+        private void viewStatus(string status)
         {
             try
             {
                 if (richTextBox.InvokeRequired)
                 {
-                    viewStatusCallback vsb = new viewStatusCallback(viewStaus);
+                    viewStatusCallback vsb = new viewStatusCallback(viewStatus);
                     Invoke(vsb, new object[] { status });
                 }
                 else
@@ -261,7 +261,7 @@ namespace LinuxInit
                 comm.Receive(out rx_buffer);
                 if (rx_buffer != null)
                 {
-                    viewStaus(Encoding.Default.GetString(rx_buffer));
+                    viewStatus(Encoding.Default.GetString(rx_buffer));
                 }
                 System.Threading.Thread.Sleep(200);                
             }

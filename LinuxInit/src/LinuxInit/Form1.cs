@@ -65,9 +65,9 @@ namespace LinuxInit
                     if (arg.ToLower().StartsWith("com"))
                     {
                         argData = arg.Substring(4);
-                        string[] ipAndPort = argData.Split(',');
-                        comboBox_com.Items.Add(ipAndPort[0]);
-                        comboBox_com.Text = ipAndPort[0];
+                        string[] comParts = argData.Split(',');
+                        comboBox_com.Items.Add(comParts[0]);
+                        comboBox_com.Text = comParts[0];
                         commandSet = true;
                     }
                     else if (arg.ToLower().StartsWith("title"))

@@ -59,7 +59,7 @@ namespace LinuxInit
             {
                 foreach (string arg in args)
                 {
-                    string argData = string.Empty;
+                    string argData;
                     // The key is matched at the start of the argument. The text after any comma
                     // is ignored.
                     if (arg.ToLower().StartsWith("com"))
@@ -257,7 +257,7 @@ namespace LinuxInit
         {
             while (true)
             {
-                byte[] rx_buffer = null;
+                byte[] rx_buffer;
                 comm.Receive(out rx_buffer);
                 if (rx_buffer != null)
                 {

@@ -657,23 +657,23 @@ namespace New_download
                         // queried.
                         System.Threading.Thread.Sleep(1000);
                         name = dataGridView_bin.Rows[e.RowIndex].Cells[0].Value.ToString();
-                        if (ldTask.readRunTime(comm, name, out string facilitate) > 0 || !done)
+                        if (ldTask.readRunTime(comm, name, out string runTime) > 0 || !done)
                         {
                             MessageBox.Show("通信异常");
                         }
 
                         // An empty reply means the program is not running. Otherwise the last
                         // space-separated token is shown as the run time.
-                        if (facilitate == "")
+                        if (runTime == "")
                         {
                             dataGridView_bin.Rows[e.RowIndex].Cells[2].Value = "0";
                             dataGridView_bin.Rows[e.RowIndex].Cells[3].Value = "运行";
                         }
                         else
                         {
-                            int index = facilitate.LastIndexOf(" ");
-                            facilitate = facilitate.Substring(index + 1);
-                            dataGridView_bin.Rows[e.RowIndex].Cells[2].Value = facilitate;
+                            int index = runTime.LastIndexOf(" ");
+                            runTime = runTime.Substring(index + 1);
+                            dataGridView_bin.Rows[e.RowIndex].Cells[2].Value = runTime;
                             dataGridView_bin.Rows[e.RowIndex].Cells[3].Value = "停止";
                         }
 

@@ -68,29 +68,28 @@ namespace New_download
             //:and:TCP/IP=192.168.0.117,1514
             try
             {
-                foreach (string item in args)
+                foreach (string arg in args)
                 {
-                    string arg = item;
-                    string ss = string.Empty;
+                    string value;
                     if (arg.Contains("TCP/IP"))
                     {
-                        ss = arg.Substring(7);
-                        string[] para = ss.Split(new Char[] { ',' });
+                        value = arg.Substring(7);
+                        string[] para = value.Split(new Char[] { ',' });
                         ipBox.Text = para[0];
                         ret = true;//确认可正常连接
                     }
                     else if (arg.ToLower().Contains("title"))
                     {
-                        ss = arg.Substring(6);
-                        this.Text = ss;
+                        value = arg.Substring(6);
+                        this.Text = value;
                         ret = true;//确认可正常连接
                     }
                     else if (arg.Contains("MainID"))
                     {
-                        ss = arg.Substring(7);
+                        value = arg.Substring(7);
                         // MainID only sets the taskbar grouping ID. It does not trigger the
                         // automatic connect.
-                        SetCurrentProcessExplicitAppUserModelID(ss);
+                        SetCurrentProcessExplicitAppUserModelID(value);
                     }
                 }
             }

@@ -870,9 +870,9 @@ namespace New_download
         /// </summary>
         private void BaseInfoUpdate()
         {
-            string[] fileName = null;//save the update file name
-            string info = string.Empty;
-            string dirs = string.Empty;
+            string[] fileNames;//save the update file name
+            string info;
+            string dirs;
             if (((ldTask.readFileName(comm, out info)) == 0) && ((ldTask.readDirName(comm, out dirs)) == 0))//Request file name
             {
 
@@ -885,13 +885,13 @@ namespace New_download
                         dataGridView_bin.Rows.Clear();
                         dataGridView_run.Rows.Clear();
                     }
-                    fileName = info.Split('\n');
+                    fileNames = info.Split('\n');
 
                     treeView.ImageList = imageList;
                     TreeNode title = new TreeNode();
                     title.Text = "mnt";
 
-                    foreach (var item in fileName)//set tree node and datagridview
+                    foreach (var item in fileNames)//set tree node and datagridview
                     {
                         if (item != string.Empty)
                         {
@@ -962,8 +962,8 @@ namespace New_download
                         {
                             // The first five characters of each folder entry are dropped before it
                             // is split into path segments.
-                            string tmp2 = item.Substring(5);
-                            string[] str = tmp2.Split('/');
+                            string dirPath = item.Substring(5);
+                            string[] str = dirPath.Split('/');
                             TreeNode tmpNode = title;
                             for (int i = 0; i < str.Length; i++)
                             {
@@ -1001,7 +1001,7 @@ namespace New_download
             {
                 string name = dataGridView_bin.Rows[row].Cells[0].Value.ToString();
                 string path = dataGridView_bin.Rows[row].Cells[1].Value.ToString();
-                string runtime = string.Empty;
+                string runtime;
                 ldTask.readRunTime(comm, name, out runtime);
                 if (runtime == string.Empty)
                 {

@@ -118,11 +118,11 @@ namespace New_download
                         // gives packets of 1000, 1000 and 500 bytes.
                         for (int i = 0; length > 0; ++i)//separate file pack 
                         {
-                            int st = (length > 1000) ? 1000 : (length);
-                            byte[] data = new byte[st];
-                            Array.Copy(bytes, i * 1000, data, 0, st);
+                            int size = (length > 1000) ? 1000 : (length);
+                            byte[] data = new byte[size];
+                            Array.Copy(bytes, i * 1000, data, 0, size);
                             alist.Add(data);
-                            length -= st;
+                            length -= size;
                         }
                         // A short last packet tells the device the file has ended. When the length
                         // is an exact multiple of 1000 there is no short packet, so an empty one
@@ -600,12 +600,12 @@ namespace New_download
                                 {
                                     break;
                                 }
-                                int dir = item.LastIndexOf("/");
+                                int slash = item.LastIndexOf("/");
                                 string path, bname;
-                                if (dir >= 0)
+                                if (slash >= 0)
                                 {
-                                    path = item.Substring(0, dir);
-                                    bname = item.Substring(dir + 1);
+                                    path = item.Substring(0, slash);
+                                    bname = item.Substring(slash + 1);
                                 }
                                 else
                                 {
@@ -806,16 +806,16 @@ namespace New_download
                 {
                     delType = 1;
                 }
-                string path2 = tmptreeNode.Text;
+                string path = tmptreeNode.Text;
                 while (tmptreeNode.Parent != null)
                 {
                     tmptreeNode = tmptreeNode.Parent;
                     if (tmptreeNode.Text != "mnt")
                     {
-                        path2 = tmptreeNode.Text + "/" + path2;
+                        path = tmptreeNode.Text + "/" + path;
                     }
                 }
-                ldTask.delFileOrDir(comm, path2, delType);
+                ldTask.delFileOrDir(comm, path, delType);
                 update();
             }
         }
@@ -921,11 +921,11 @@ namespace New_download
                             {
                                 string path;
                                 string binname;
-                                int dir = item.LastIndexOf("/");
-                                if (dir >= 0)
+                                int slash = item.LastIndexOf("/");
+                                if (slash >= 0)
                                 {
-                                    path = item.Substring(0, dir);
-                                    binname = item.Substring(dir + 1);
+                                    path = item.Substring(0, slash);
+                                    binname = item.Substring(slash + 1);
                                 }
                                 else
                                 {

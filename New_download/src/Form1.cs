@@ -383,7 +383,7 @@ namespace New_download
         //路径框右键菜单
         private void treeView_MouseDown(object sender, MouseEventArgs e)
         {
-            setMenuStripVisible();
+            hideMenuItems();
             if (e.Button == MouseButtons.Right)//鼠标右键事件
             {
                 if (treeView.GetNodeAt(e.X, e.Y) != null)
@@ -416,7 +416,7 @@ namespace New_download
         /// <summary>
         /// Hides all context items so each handler can switch on only the ones it needs.
         /// </summary>
-        private void setMenuStripVisible()
+        private void hideMenuItems()
         {
             toolStripMenuItem_down.Visible = false;
             toolStripMenuItem_up.Visible = false;
@@ -430,7 +430,7 @@ namespace New_download
         {
             if (state())
             {
-                setMenuStripVisible();
+                hideMenuItems();
                 if (e.Button == MouseButtons.Right)
                 {
                     if (dataGridView_bin.RowCount != 0)
@@ -445,7 +445,7 @@ namespace New_download
         {
             if (state())
             {
-                setMenuStripVisible();
+                hideMenuItems();
                 if (e.Button == MouseButtons.Right)
                 {
                     // Kept for the move-up and move-down handlers. Move down is offered only when

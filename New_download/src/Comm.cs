@@ -41,7 +41,7 @@ namespace New_download
         }
         public int receive(out byte[] data)
         {
-            int result = 0;
+            int result;
             try
             {
                 data = new byte[1024];

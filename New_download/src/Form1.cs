@@ -255,7 +255,7 @@ namespace New_download
         /// </summary>
         private bool connect()
         {
-            bool ret = false;
+            bool ret;
             try
             {
                 IPAddress keyIP = IPAddress.Parse(ipBox.Text);
@@ -768,8 +768,7 @@ namespace New_download
                         foreach (var item in alist)
                         {
                             byte[] data = (byte[])item;
-                            int len = data.Length;
-                            fs.Write(data, 0, len);
+                            fs.Write(data, 0, data.Length);
                         }
                         fs.Flush();
                         fs.Dispose();

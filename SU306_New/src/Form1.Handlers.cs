@@ -1,9 +1,7 @@
 using System;
 using System.IO;
-using System.IO.Ports;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using System.Windows.Forms.DataVisualization;
 using System.Text.RegularExpressions;
 
 namespace SU306_New

@@ -2,17 +2,12 @@ using System;
 using System.IO;
 using System.IO.Ports;
 using System.Text;
-using System.Web;
 using System.Collections;
 using System.Windows.Forms;
-using System.Drawing.Drawing2D;
 using System.ComponentModel;
-using System.Threading;
-using System.Security.Policy;
 using System.Runtime.InteropServices;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Collections.Generic;
-using System.Linq;
 
 
 namespace SU306_New

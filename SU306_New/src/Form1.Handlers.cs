@@ -108,11 +108,10 @@ namespace SU306_New
 
 				Series s1 = new Series();
 				s1.ChartType = SeriesChartType.Spline;
-				foreach (short a1 in yPoints)
+				foreach (short a in yPoints)
 				{
 					// Samples are stored as short and plotted signed, as the raw unscaled register
 					// value, so a negative power stays below zero.
-					short a = a1;
 					s1.Points.AddY(a);
 					m = (m > a) ? a : m;
 				}

@@ -566,8 +566,7 @@ namespace SU306_New
         {
             try
             {
-                String p = zigbeeInfo;
-                String[] pStrArray = p.Split(',');
+                String[] pStrArray = zigbeeInfo.Split(',');
                 // Fields are assigned one by one. If a later field fails, the catch resets all
                 // three, so a partial parse never survives.
                 zigbee_range = Convert.ToInt32(pStrArray[0]) ;
@@ -604,7 +603,7 @@ namespace SU306_New
             {
                 foreach (var item in  args)
                 {
-                    string temp = String.Empty;
+                    string temp;
                     // Each key is matched at the start of the argument, com, station and title
                     // case-insensitively. A malformed port argument ends in the catch.
                     if (item.ToLower().StartsWith("com"))

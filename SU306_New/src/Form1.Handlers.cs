@@ -358,7 +358,7 @@ namespace SU306_New
 					ushort* pdata2 = (ushort*)pdata;
 					*pdata2 = Convert.ToUInt16(dn_timeout.Text);
 				}
-				result=t.send_receive(serialPort, station, 0x81, 2, ref data, 2, out response_num);
+				result=t.send_receive(serialPort, station, Task.CFG_DN_TIMEOUT, Task.CFG_WRITE_COM, ref data, 2, out response_num);
 			}
 			catch
 			{
@@ -380,7 +380,7 @@ namespace SU306_New
 			byte[] data = new byte[16];
 			timer1.Enabled = false;
 			int response_num;
-			int result = t.send_receive(serialPort, station, 0x82, 1, ref data, 0, out response_num);
+			int result = t.send_receive(serialPort, station, Task.CFG_DN_START, Task.CFG_READ_COM, ref data, 0, out response_num);
 			if (response_num <= 0 || result < 0)
 			{
 				MessageBox.Show("启动失败");

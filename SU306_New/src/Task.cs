@@ -172,7 +172,7 @@ namespace SU306_New
             SerialTask m = new SerialTask();
             // A read request (rwtp 1) is header only; a write (rwtp 2) appends num bytes of data
             // after the header.
-            if (rwtp == 1) databuf = new byte[8];
+            if (rwtp == CFG_READ_COM) databuf = new byte[8];
             else databuf = new byte[8 + num];
             // The 8-byte header is written in place over the first bytes of the frame, so its
             // field order and sizes set the wire format; num and start go out in host byte order.
@@ -187,7 +187,7 @@ namespace SU306_New
                 hdr->rwtp = rwtp;
                 hdr->num = num;
                 hdr->start = 0;
-                if (rwtp == 2)
+                if (rwtp == CFG_WRITE_COM)
                     Array.Copy(data, 0, databuf, 8, num);
             }
             retval = m.sp_tx_send(sp, databuf, databuf.Length);

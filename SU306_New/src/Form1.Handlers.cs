@@ -211,18 +211,18 @@ namespace SU306_New
 		{
 			try
 			{
-				byte[] a = System.Text.Encoding.Default.GetBytes(nameBox.Text);
-				ushort b = st.CRC16(a, (ushort)a.Length);
+				byte[] name = System.Text.Encoding.Default.GetBytes(nameBox.Text);
+				ushort panid = st.CRC16(name, (ushort)name.Length);
 
 
 				// The channel is the CRC modulo zigbee_range plus zigbee_view. For a range of 16
 				// and base 11, CRC 4660 gives 4 + 11 = 15.
-				ushort c = (ushort)(b % zigbee_range + zigbee_view);
+				ushort channel = (ushort)(panid % zigbee_range + zigbee_view);
 
 
 				// The PAN id is shown as uppercase hex without a "0x" prefix.
-				panidBox.Text = Convert.ToString(b, 16).ToUpper();
-				chlBox.Text = Convert.ToString(c);
+				panidBox.Text = Convert.ToString(panid, 16).ToUpper();
+				chlBox.Text = Convert.ToString(channel);
 			}
 			catch
 			{

@@ -538,8 +538,8 @@ namespace SU306_New
         { 
             try
             {
-                String[] cmd = File.ReadAllLines(Application.StartupPath + "\\init.ini");
-                foreach (string var in cmd)
+                String[] lines = File.ReadAllLines(Application.StartupPath + "\\init.ini");
+                foreach (string var in lines)
                 {
                     if (var.Contains("Zigbee"))
                     {

@@ -55,7 +55,7 @@ namespace A11_RTU_Wireless
 
             // Plugin menus are built before GetInit runs, and before any connection exists. Every
             // plugin item therefore starts with no connection settings from init.ini applied.
-            plugsin_init();
+            plugins_init();
 
             GetInit();
             toolStripStatusLabel.Text = "未连接";
@@ -1324,13 +1324,13 @@ namespace A11_RTU_Wireless
             timer.Start();
         }
 
-        #region *plugsin*
+        #region *plugins*
         /// <summary>
         /// With any meter plugin, or any download plugin that does not use the RTU's own port, the
         /// connect menu becomes a dropdown with separate RTU and plugin connection items. Otherwise
         /// the item itself opens the RTU connection.
         /// </summary>
-        private void plugsin_init()
+        private void plugins_init()
         {
             int meterCount = plugin_meter_init();
             int downloadCount = plugin_download_init();

@@ -440,22 +440,22 @@ namespace A11_RTU_Wireless
                     // row number.
                     if (ybinfo.read_ybinfo(comm, Convert.ToByte(dataGridView_YB.Rows[e.RowIndex].Cells[0].Tag)) == 1)
                     {
-                        String str = ybinfo.YBAdr.ToString("X4") + "的仪表信息";
-                        String str1 = "";
-                        str1 += "型号代码:" + Encoding.Default.GetString(ybinfo.YBModelNum) + "\r\n";
-                        str1 += "产品序列号:" + Encoding.Default.GetString(ybinfo.YBSerialNum) + "\r\n";
+                        String title = ybinfo.YBAdr.ToString("X4") + "的仪表信息";
+                        String text = "";
+                        text += "型号代码:" + Encoding.Default.GetString(ybinfo.YBModelNum) + "\r\n";
+                        text += "产品序列号:" + Encoding.Default.GetString(ybinfo.YBSerialNum) + "\r\n";
                         // Version, range and accuracy fields arrive in hundredths. A raw value of
                         // 123 is shown as "1.23".
-                        str1 += "固件版本:" + (ybinfo.YBHDVer * 0.01).ToString("F2") + "\r\n";
-                        str1 += "软件版本:" + (ybinfo.YBSFVer * 0.01).ToString("F2") + "\r\n";
-                        str1 += "量程上限:" + (ybinfo.YBFSUP * 0.01).ToString("F2") + "\r\n";
-                        str1 += "量程下限:" + (ybinfo.YBFSDN * 0.01).ToString("F2") + "\r\n";
-                        str1 += "测量精度:" + (ybinfo.YBFR * 0.01).ToString("F2") + "\r\n";
-                        str1 += "防护等级:" + Encoding.Default.GetString(ybinfo.YBIP) + "\r\n";
-                        str1 += "防爆等级:" + Encoding.Default.GetString(ybinfo.YBEX) + "\r\n";
-                        str1 += "仪表说明:" + Encoding.Default.GetString(ybinfo.YBMAN) + "\r\n";
-                        dataGridView_YB.Rows[e.RowIndex].Cells[12].ToolTipText = str1;
-                        ExtendPara expara = new ExtendPara(str, str1, true);
+                        text += "固件版本:" + (ybinfo.YBHDVer * 0.01).ToString("F2") + "\r\n";
+                        text += "软件版本:" + (ybinfo.YBSFVer * 0.01).ToString("F2") + "\r\n";
+                        text += "量程上限:" + (ybinfo.YBFSUP * 0.01).ToString("F2") + "\r\n";
+                        text += "量程下限:" + (ybinfo.YBFSDN * 0.01).ToString("F2") + "\r\n";
+                        text += "测量精度:" + (ybinfo.YBFR * 0.01).ToString("F2") + "\r\n";
+                        text += "防护等级:" + Encoding.Default.GetString(ybinfo.YBIP) + "\r\n";
+                        text += "防爆等级:" + Encoding.Default.GetString(ybinfo.YBEX) + "\r\n";
+                        text += "仪表说明:" + Encoding.Default.GetString(ybinfo.YBMAN) + "\r\n";
+                        dataGridView_YB.Rows[e.RowIndex].Cells[12].ToolTipText = text;
+                        ExtendPara expara = new ExtendPara(title, text, true);
                         expara.ShowDialog();
                     }
                     timer.Start();
@@ -651,20 +651,20 @@ namespace A11_RTU_Wireless
             // first.
             if (xPoints == null)
             {
-                float minx, maxx;
-                minx = maxx = yPoints[0];
+                float miny, maxy;
+                miny = maxy = yPoints[0];
                 Series dtu = new Series();
                 dtu.ChartType = SeriesChartType.Spline;
                 foreach (float ypoint in yPoints)
                 {
                     dtu.Points.AddY(ypoint);
-                    minx = minx > ypoint ? ypoint : minx;
-                    maxx = maxx < ypoint ? ypoint : maxx;
+                    miny = miny > ypoint ? ypoint : miny;
+                    maxy = maxy < ypoint ? ypoint : maxy;
                 }
                 chart.Series.Add(dtu);
-                chart.ChartAreas[0].AxisY.Minimum = (int)(chart.ChartAreas[0].AxisY.Minimum < minx ? chart.ChartAreas[0].AxisY.Minimum : minx - 1.5);
+                chart.ChartAreas[0].AxisY.Minimum = (int)(chart.ChartAreas[0].AxisY.Minimum < miny ? chart.ChartAreas[0].AxisY.Minimum : miny - 1.5);
                 // The Y maximum is the peak plus 1.3, cut to an integer. A peak of 8.4 gives 9.
-                chart.ChartAreas[0].AxisY.Maximum = (int)(maxx + 1.3);
+                chart.ChartAreas[0].AxisY.Maximum = (int)(maxy + 1.3);
                 for (int i = 0; i < yPoints.Length; i++)
                 {
                     chart.Series[0].Points[i].ToolTip = "点数：" + (i + 1) + " 数值：" + yPoints[i];
@@ -922,8 +922,8 @@ namespace A11_RTU_Wireless
         private void ToolStripMenuItem_IOMPara_Click(object sender, EventArgs e)
         {
             timer.Stop();
-            IOMPara rpcpara = new IOMPara(comm,deviceInfo);
-            rpcpara.ShowDialog();
+            IOMPara iompara = new IOMPara(comm,deviceInfo);
+            iompara.ShowDialog();
             timer.Start();
         }
 
@@ -1725,9 +1725,9 @@ namespace A11_RTU_Wireless
                         }
                         else if (plugItem.own.ToLower().Contains("own"))
                         {
-                            bool tempflag = rtuCom.Contains("IP") && plugItem.com.Contains("IP");
-                            bool tempflag1 = rtuCom.Contains("COM") && plugItem.com.Contains("COM");
-                            if (rtuComFlag && (tempflag || tempflag1))
+                            bool ipMatch = rtuCom.Contains("IP") && plugItem.com.Contains("IP");
+                            bool comMatch = rtuCom.Contains("COM") && plugItem.com.Contains("COM");
+                            if (rtuComFlag && (ipMatch || comMatch))
                             {
                                 downloadSubItem.Enabled = true;
                             }
@@ -1762,9 +1762,9 @@ namespace A11_RTU_Wireless
                     }
                     else if (plugItem.own.ToLower().Contains("own"))
                     {
-                        bool tempflag = rtuCom.Contains("IP") && plugItem.com.Contains("IP");
-                        bool tempflag1 = rtuCom.Contains("COM") && plugItem.com.Contains("COM");
-                        if(rtuComFlag && (tempflag || tempflag1))
+                        bool ipMatch = rtuCom.Contains("IP") && plugItem.com.Contains("IP");
+                        bool comMatch = rtuCom.Contains("COM") && plugItem.com.Contains("COM");
+                        if(rtuComFlag && (ipMatch || comMatch))
                         {
                             downloadItem.Enabled = true;
                         }

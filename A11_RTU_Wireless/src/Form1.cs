@@ -357,7 +357,7 @@ namespace A11_RTU_Wireless
         /// </summary>
         private void timer_Tick(object sender, EventArgs e)
         {
-            int time = 0;
+            int time;
             try
             {
                 // Text that is not a number falls back to 60 seconds. Anything under 5 is raised
@@ -676,7 +676,7 @@ namespace A11_RTU_Wireless
                 float maxxs;
                 minx = maxx = xPoints[0];
                 miny = maxy = yPoints[0];
-                maxxs = xPoints[0]; ;
+                maxxs = xPoints[0];
                 Series dtu = new Series();
                 dtu.Color = Color.Red;
                 dtu.ChartType = SeriesChartType.Spline;
@@ -715,10 +715,9 @@ namespace A11_RTU_Wireless
                 dtus.Points.AddXY(xPoints[0], yPoints[0]);
                 chart.Series.Add(dtu);
                 chart.Series.Add(dtus);
-                int temp = 0;
                 // Axis limits are padded and cut to two decimals. A minimum X of 0.53 gives
                 // (int)(0.33 * 100) / 100 = 0.33. The current axis minimum wins when it is lower.
-                temp = (int)(((chart.ChartAreas[0].AxisX.Minimum < minx ? chart.ChartAreas[0].AxisX.Minimum : minx) - 0.2) * 100);
+                int temp = (int)(((chart.ChartAreas[0].AxisX.Minimum < minx ? chart.ChartAreas[0].AxisX.Minimum : minx) - 0.2) * 100);
                 chart.ChartAreas[0].AxisX.Minimum = temp / 100.0;
                 temp = (int)(((chart.ChartAreas[0].AxisY.Minimum < miny ? chart.ChartAreas[0].AxisY.Minimum : miny) - 0.3) * 100);
                 chart.ChartAreas[0].AxisY.Minimum = temp / 100.0;

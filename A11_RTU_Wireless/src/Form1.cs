@@ -335,7 +335,7 @@ namespace A11_RTU_Wireless
             {
                 textBox_runstate.Text = rtustatus.RPCST.ToString();
                 textBox_runcmd.Text = rtustatus.RPCCmd.ToString();
-                textBox_cjcmd.Text = rtustatus.BlcokCJCmd.ToString();
+                textBox_cjcmd.Text = rtustatus.BlockCJCmd.ToString();
                 textBox_cjst.Text = rtustatus.BlockCJST.ToString();
                 textBox_cjtime.Text = rtustatus.BlockCJTime.ToString();
                 textBox_gtnum.Text = rtustatus.GtuNum.ToString();

@@ -30,7 +30,7 @@ namespace A11_RTU_Wireless
 
         public byte RPCST { get { return rpcst; } }
         public byte RPCCmd { get { return rpccmd; } }
-        public byte BlcokCJCmd { get { return block_cjcmd; } }
+        public byte BlockCJCmd { get { return block_cjcmd; } }
         public byte BlockCJST { get { return block_cjst; } }
         public ushort BlockCJTime { get { return block_cjtime; } }
 

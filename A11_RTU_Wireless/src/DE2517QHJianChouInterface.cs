@@ -157,14 +157,14 @@ namespace A11_RTU_Wireless
         /// <summary>
         /// Sends the whole block with command 0x29 to the group in grop, then overwrites every
         /// field from the reply, so on success the object mirrors what the unit answered. Returns 1
-        /// on success, -1 on a 0xff status or count, or on any exception.
+        /// on success, -1 on a 0xff group or id, or on any exception.
         /// </summary>
         public int jcpara_write(SelveTor.Comm comm, byte grop)
         {
             try
             {
                 const byte JIANCHOU_PARA_WCMD = 0x29;
-                byte ret, count;
+                byte dgrop, did;
                 byte[] buffer, sendbuffer = new byte[26];
                 // BitConverter uses the machine byte order, little-endian on Windows, so every
                 // 16-bit field goes out low byte first.
@@ -183,14 +183,14 @@ namespace A11_RTU_Wireless
                 sendbuffer[23] = jcover_onoff;
                 sendbuffer[24] = dsjc_enable;
                 sendbuffer[25] = djgjc_enable;
-                // ret carries the group number into send2recv and comes back as the status, so it
-                // must be set before the call.
-                ret = grop;
-                count = 0;
-                TransData.send2recv(comm, sendbuffer, JIANCHOU_PARA_WCMD, ref ret, ref count, out buffer);        //发送数据
+                // dgrop carries the group number into send2recv and comes back as the reply's group,
+                // so it must be set before the call.
+                dgrop = grop;
+                did = 0;
+                TransData.send2recv(comm, sendbuffer, JIANCHOU_PARA_WCMD, ref dgrop, ref did, out buffer);        //发送数据
                 // Either value at 0xff means the exchange failed; no field is touched in that
                 // case.
-                if (ret == 0xff || count == 0xff)
+                if (dgrop == 0xff || did == 0xff)
                     return -1;
                 // The reply is parsed with the same offsets as the request; a reply shorter than
                 // 26 bytes throws and returns -1, possibly after some fields were already updated.
@@ -226,12 +226,12 @@ namespace A11_RTU_Wireless
             try
             {
                 const byte JIANCHOU_PARA_RCMD = 0x28;
-                byte ret, count;
-                byte[] buffer = null;
-                ret = grop;
-                count = 0;
-                TransData.send2recv(comm, null, JIANCHOU_PARA_RCMD, ref ret, ref count, out buffer);
-                if (ret == 0xff || count == 0xff)
+                byte dgrop, did;
+                byte[] buffer;
+                dgrop = grop;
+                did = 0;
+                TransData.send2recv(comm, null, JIANCHOU_PARA_RCMD, ref dgrop, ref did, out buffer);
+                if (dgrop == 0xff || did == 0xff)
                     return -1;
                 crc = BitConverter.ToUInt16(buffer, 0); //crc校验位
                 jctype = buffer[2];

@@ -21,10 +21,10 @@ namespace A11_RTU_Wireless
         private int rtu_act(Comm comm,byte grop, byte act)
         {
             byte[] recv_buf;
-            byte did = grop;
+            byte dgrop = grop;
             byte ract = act;
-            TransData.send2recv(comm, null, RTU_ACT_CMD, ref did, ref ract, out recv_buf);
-            if(did == 0xFF || ract == 0xFF)
+            TransData.send2recv(comm, null, RTU_ACT_CMD, ref dgrop, ref ract, out recv_buf);
+            if(dgrop == 0xFF || ract == 0xFF)
             {
                 return -1;
             }

@@ -55,9 +55,8 @@ namespace A11_RTU_Wireless
         {
             int recv_cnt = 0;
             byte[] read_data;
-            byte did;
+            byte did = 0;
             System.Collections.ArrayList ushorts = new System.Collections.ArrayList();
-            did = 0;
 
             // Each pass asks for id `did`. A reply with id 0 restarts the card, and an id matching
             // `did` appends data. After 3 consecutive failed or out-of-order replies the read is
@@ -111,13 +110,11 @@ namespace A11_RTU_Wireless
                         // example, with pnum=200, words 0-599 are unsigned and 600-799 are Int16.
                         if (ushorts.Count < (pnum * 3))
                         {
-                            UInt16 tempuint16 = BitConverter.ToUInt16(read_data, i * 2);
-                            ushorts.Add(tempuint16);
+                            ushorts.Add(BitConverter.ToUInt16(read_data, i * 2));
                         }
                         else
                         {
-                            Int16 tempuint16 = BitConverter.ToInt16(read_data, i * 2);
-                            ushorts.Add(tempuint16);
+                            ushorts.Add(BitConverter.ToInt16(read_data, i * 2));
                         }
                     }
                     did++;

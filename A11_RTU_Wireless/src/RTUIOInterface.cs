@@ -69,8 +69,8 @@ namespace A11_RTU_Wireless
         }
         public int ai_read(Comm comm, byte did, out ushort ai_std, out float ai_fac)
         {
-            int ret = -1;
-            byte[] data = null;
+            int ret;
+            byte[] data;
             try
             {
                 ret = io_read(comm, IO_AI_CMD, did, out data);
@@ -91,8 +91,8 @@ namespace A11_RTU_Wireless
         }
         public int ao_read(Comm comm, byte did, out ushort ao_std, out float ao_fac)
         {
-            int ret = -1;
-            byte[] data = null;
+            int ret;
+            byte[] data;
             try
             {
                 ret = io_read(comm, IO_AO_CMD, did, out data);
@@ -110,8 +110,8 @@ namespace A11_RTU_Wireless
         }
         public int di_read(Comm comm, byte did, out ushort di_std)
         {
-            int ret = -1;
-            byte[] data = null;
+            int ret;
+            byte[] data;
             try
             {
                 ret = io_read(comm, IO_DI_CMD, did, out data);
@@ -127,8 +127,8 @@ namespace A11_RTU_Wireless
         }
         public int do_read(Comm comm, byte did, out ushort do_std)
         {
-            int ret = -1;
-            byte[] data = null;
+            int ret;
+            byte[] data;
             try
             {
                 ret = io_read(comm, IO_DO_CMD, did, out data);

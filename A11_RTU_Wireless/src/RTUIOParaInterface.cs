@@ -64,7 +64,7 @@ namespace A11_RTU_Wireless
         }
         public int ai_read(Comm comm, byte did, out float fac_max, out float fac_min)
         {
-            int ret = -1;
+            int ret;
             try
             {
                 // io_read already catches its own exceptions and assigns both outputs, so this
@@ -82,7 +82,7 @@ namespace A11_RTU_Wireless
         }
         public int ao_read(Comm comm, byte did, out float fac_max, out float fac_min)
         {
-            int ret = -1;
+            int ret;
             try
             {
                 ret = io_read(comm, IO_AO_CMD, did, out fac_max, out fac_min);

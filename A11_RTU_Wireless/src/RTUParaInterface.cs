@@ -127,7 +127,7 @@ namespace A11_RTU_Wireless
             try
             {
                 Byte[] data;
-                Byte[] buf = null;
+                Byte[] buf;
                 Byte dtype,id;
                 ushort year;
                 switch (cmd)
@@ -194,7 +194,7 @@ namespace A11_RTU_Wireless
                         Array.Copy(BitConverter.GetBytes(loralfr), 0, buf, 2, 2);
                         Array.Copy(BitConverter.GetBytes(loralrs), 0, buf, 4, 2);
                         Array.Copy(BitConverter.GetBytes(loratpr), 0, buf, 6, 2);
-                        buf[8] = (byte)lorarssi_en;
+                        buf[8] = lorarssi_en;
                         buf[9] = 0;
                         break;
                     default:

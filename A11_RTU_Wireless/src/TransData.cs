@@ -53,7 +53,7 @@ namespace A11_RTU_Wireless
         /// </summary>
         private static int receive(byte[] recvArray,byte dtype,out byte dgrop,out byte did,out byte[] data)
         {
-            int len = 0;
+            int len;
             dgrop = 0xff;
             did = 0xff;
             data = null;
@@ -77,13 +77,11 @@ namespace A11_RTU_Wireless
         /// </summary>
         public static int send2recv(Comm comm,byte[] sdata,byte dtype,ref byte dgrop,ref byte did,out byte[] rdata)
         {
-            int readLength;
             int sendLength = send(sdata, dtype, dgrop, did, out byte[] sendBuffer);
            comm.Send(sendBuffer, sendLength); 
             Thread.Sleep(TIMEDELAY);
             comm.Receive(out byte[] recvBuffer);
-            readLength = receive(recvBuffer, dtype, out dgrop, out did, out rdata);
-            return readLength;
+            return receive(recvBuffer, dtype, out dgrop, out did, out rdata);
         }
     }
 }

@@ -43,7 +43,7 @@ namespace A11_RTU_Wireless
         public int read_ybnml(Comm comm,Byte grop, ref Byte did)
         {
             byte[] data;
-            Byte dgrop = (Byte)grop;Byte did_ = did;
+            Byte dgrop = grop;Byte did_ = did;
             TransData.send2recv(comm, null, MD_NML_RCMD, ref dgrop, ref did_, out data);
             // Fails if either group or id is 0xff, unlike the other readers, which need both.
             if (dgrop == 0xff || did_ == 0xff || data.Length < 98)

@@ -27,16 +27,16 @@ namespace A11_RTU_Wireless
             textBox_timedelay.Text = TransData.TIMEDELAY.ToString();
             if (comm != null)
             {
-                string com_Info = comm.GetConnectType();
-                if (com_Info.Contains("UDP/IP"))
+                string connectType = comm.GetConnectType();
+                if (connectType.Contains("UDP/IP"))
                 {
                     comboBox_type.Text = "UDP/IP连接";
-                    this.ipBox.Text = com_Info.Substring("UDP/IP".Length + 1);
+                    this.ipBox.Text = connectType.Substring("UDP/IP".Length + 1);
                     this.button_open.Text = "断开";
                 }
-                else if (com_Info.Contains("COM"))
+                else if (connectType.Contains("COM"))
                 {
-                    string portname = com_Info.Substring("COM".Length + 1);
+                    string portname = connectType.Substring("COM".Length + 1);
                     if (this.comboBox_type.Items.Contains(portname))
                     {
                         comboBox_type.Text = portname;//当串口易变化时会有问题（要重新获取）

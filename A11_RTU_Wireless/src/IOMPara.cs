@@ -507,8 +507,8 @@ namespace A11_RTU_Wireless {
             name = name.Substring("tabPage_".Length);
 
             // The title shows the 1-based position, so grid row 0 reads as "序号 1".
-            string state = this.tabControl_iom.SelectedTab.Text + " 序号 " + (eventRow + 1).ToString();
-            IOMCfg iomcfg = new IOMCfg(this.iom[name][eventRow], state);
+            string title = this.tabControl_iom.SelectedTab.Text + " 序号 " + (eventRow + 1).ToString();
+            IOMCfg iomcfg = new IOMCfg(this.iom[name][eventRow], title);
             if (iomcfg.ShowDialog() == DialogResult.OK) {
                 // The dialog result replaces the block in the list, and only that grid row is
                 // redrawn.
@@ -553,8 +553,8 @@ namespace A11_RTU_Wireless {
                 return;
             }
 
-            string state = this.tabControl_iom.SelectedTab.Text + " 序号 " + (eventRow + 1).ToString();
-            IOMCfg iomcfg = new IOMCfg(state);
+            string title = this.tabControl_iom.SelectedTab.Text + " 序号 " + (eventRow + 1).ToString();
+            IOMCfg iomcfg = new IOMCfg(title);
             if (iomcfg.ShowDialog() == DialogResult.OK) {
                 //如果今后不实时显示到dataGridView，那么插入排队，最后统一显示即可
                 string name = this.tabControl_iom.SelectedTab.Name;
@@ -579,8 +579,8 @@ namespace A11_RTU_Wireless {
             }
 
             // A new block is numbered one past the current rows, so with 4 rows it is "序号 5".
-            string state = this.tabControl_iom.SelectedTab.Text + " 序号 " + (dgv.RowCount + 1).ToString();
-            IOMCfg iomcfg = new IOMCfg(state);
+            string title = this.tabControl_iom.SelectedTab.Text + " 序号 " + (dgv.RowCount + 1).ToString();
+            IOMCfg iomcfg = new IOMCfg(title);
             if (iomcfg.ShowDialog() == DialogResult.OK) {
                 //如果今后不实时显示到dataGridView，那么插入排队，最后统一显示即可
                 string name = this.tabControl_iom.SelectedTab.Name;

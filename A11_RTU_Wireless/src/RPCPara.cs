@@ -36,8 +36,8 @@ namespace A11_RTU_Wireless
 		private void button_Read_Click(object sender, EventArgs e)
         {
             // Wells are numbered from 1, so list index 0 is well 1.
-            byte winNumB = (byte)(comboBox_jnum.SelectedIndex + 1);
-            int read_result = rpc.read_rpcpara(com, winNumB);
+            byte wellNo = (byte)(comboBox_jnum.SelectedIndex + 1);
+            int read_result = rpc.read_rpcpara(com, wellNo);
 
             if (1 == read_result)
             {
@@ -59,7 +59,7 @@ namespace A11_RTU_Wireless
         }
         private void button_Write_Click(object sender, EventArgs e)
         {
-            byte winNumB = (byte)(comboBox_jnum.SelectedIndex + 1);
+            byte wellNo = (byte)(comboBox_jnum.SelectedIndex + 1);
 
             rpc.WellType = Convert.ToByte(this.yj_type.SelectedIndex);
             if (0 == this.yj_type.SelectedIndex)
@@ -99,7 +99,7 @@ namespace A11_RTU_Wireless
             this.dateTimePicker_starttime.Text = "";
             this.Update();
             
-            int write_result = rpc.write_rpcpara(com, winNumB);
+            int write_result = rpc.write_rpcpara(com, wellNo);
             // The fields are refilled from the values held in rpc: on success those the device
             // returned, otherwise those that were sent.
             if (1 == write_result)

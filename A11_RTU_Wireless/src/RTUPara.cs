@@ -216,11 +216,11 @@ namespace A11_RTU_Wireless
         {
             try
             {
-                byte[] a = Encoding.Default.GetBytes(textBox_name.Text);
-                ushort b = CRC.CRC16(a, (ushort)a.Length);
-                ushort c = (ushort)(b % zigbee_range + zigbee_view);
-                textBox_zbid.Text = Convert.ToString(b, 16).ToUpper();
-                textBox_zbch.Text = Convert.ToString(c);
+                byte[] name = Encoding.Default.GetBytes(textBox_name.Text);
+                ushort panId = CRC.CRC16(name, (ushort)name.Length);
+                ushort channel = (ushort)(panId % zigbee_range + zigbee_view);
+                textBox_zbid.Text = Convert.ToString(panId, 16).ToUpper();
+                textBox_zbch.Text = Convert.ToString(channel);
             }
             catch
             {

@@ -554,10 +554,10 @@ namespace A11_RTU_Wireless
                     textBox_num.Text = blockread.BlockNum.ToString();
                     // Stroke length arrives in thousandths of a metre (the label shows 米). A raw
                     // value of 3000 is shown as "3.000".
-                    textBox_cch.Text = Convert.ToDouble(blockread.SLen / 1000.0).ToString("0.000");
+                    textBox_cch.Text = (blockread.SLen / 1000.0).ToString("0.000");
                     // Cycle time arrives in hundredths of a second. A raw value of 1250 is shown
                     // as "12.50".
-                    textBox_circle.Text = Convert.ToDouble(blockread.SCircle / 100.0).ToString("0.00");
+                    textBox_circle.Text = (blockread.SCircle / 100.0).ToString("0.00");
                     // Mode codes 16, 1 and 0 map to the three labels. Any other code leaves the
                     // previous text in place.
                     if (blockread.BlockMode == 16)
@@ -574,10 +574,10 @@ namespace A11_RTU_Wireless
                     }
                     textBox_sf.Text = blockread.BlockCalm.ToString();
                     textBox_upnum.Text = blockread.BlockUpNum.ToString();
-                    textBox_lmin.Text = Convert.ToDouble(blockread.BlockLmin / 100.0).ToString("0.00");
-                    textBox_lmax.Text = Convert.ToDouble(blockread.BlockLmax / 100.0).ToString("0.00");
-                    textBox_dlphd.Text = Convert.ToDouble(blockread.BlockDLPhd / 100.0).ToString("0.00");
-                    textBox_glphd.Text = Convert.ToDouble(blockread.BlockGLPhd / 100.0).ToString("0.00");
+                    textBox_lmin.Text = (blockread.BlockLmin / 100.0).ToString("0.00");
+                    textBox_lmax.Text = (blockread.BlockLmax / 100.0).ToString("0.00");
+                    textBox_dlphd.Text = (blockread.BlockDLPhd / 100.0).ToString("0.00");
+                    textBox_glphd.Text = (blockread.BlockGLPhd / 100.0).ToString("0.00");
                     // Drawing needs at least one point, because draw reads element 0 of each
                     // array. An empty block resets the charts to the placeholder instead.
                     if (blockread.BlockNum > 0)

@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 using SelveTor;
 
 namespace A11_RTU_Wireless

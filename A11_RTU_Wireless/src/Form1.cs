@@ -1,14 +1,12 @@
 using System;
 using System.IO;
 using System.Diagnostics;
-using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Collections.Generic;
 using System.Text;
 using System.Net.Sockets;
-using Newtonsoft.Json.Linq;
 using SelveTor;
 
 namespace A11_RTU_Wireless

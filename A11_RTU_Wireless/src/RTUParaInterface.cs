@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Text;
 using SelveTor;
 
 namespace A11_RTU_Wireless

@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using SelveTor;
 
 namespace A11_RTU_Wireless

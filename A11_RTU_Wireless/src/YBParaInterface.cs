@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Text;
 using SelveTor;
 
 namespace A11_RTU_Wireless

@@ -67,8 +67,8 @@ namespace A11_RTU_Wireless
 
         void GetPortName()
         {
-            string[] com=SerialPort.GetPortNames();
-            foreach(string p in com)
+            string[] ports=SerialPort.GetPortNames();
+            foreach(string p in ports)
             {
                 comboBox_type.Items.Add(p);
             }            
